@@ -1,0 +1,16 @@
+using FendaTor.Geometry;
+using FendaTor.Geometry.Silkscreen;
+using DataPoint = FendaTor.DataPoint;
+using Point = FendaTor.Point;
+
+namespace FendaTor.Cam.Toolpaths;
+
+/// <summary>
+/// Values follow declaration order, so new strategies should go at the end.
+/// </summary>
+public enum SilkscreenStrategy
+{
+    StencilOutline,
+    Centerline,
+    SurfaceRemoval
+}

@@ -1,0 +1,17 @@
+using System.Reflection.Metadata.Ecma335;
+using DataPoint = FendaTor.DataPoint;
+using Point = FendaTor.Point;
+
+namespace FendaTor.Geometry;
+
+/// <summary>
+/// Circle is the default value because it is declared first.
+/// </summary>
+public enum PadShape
+{
+    Circle,
+    Oval,
+    Rect,
+    RoundRect,
+    Trapezoid
+}

@@ -1,0 +1,17 @@
+using System.IO;
+
+namespace FendaTor.Parser
+{
+    public static class KicadParser
+    {
+        /// <summary>
+        /// Returns the parsed tree from Sexpr.Parse.
+        /// </summary>
+        public static object ParseFile(string filePath)
+        {
+            string content = File.ReadAllText(filePath);
+            var root = Sexpr.Parse(content);
+            return root;
+        }
+    }
+}
