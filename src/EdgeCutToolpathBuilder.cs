@@ -22,7 +22,7 @@ public static class EdgeCutToolpathBuilder
         IReadOnlyList<BoardRegion> regions,
         double toolDiameter,
         CutSide cutSide,
-        bool includeInnerCuts)
+        bool isHole)
     {
         // An empty list throws the same exception as null, because region 0 is required as the
         // outer cut.
@@ -38,11 +38,11 @@ public static class EdgeCutToolpathBuilder
         // ------------------------------------------------------------
         for (int i = 0; i < regions.Count; i++)
         {
-            bool isOuter = (i == 0);
+            bool isOuter = (i == 0) && !isHole;
 
 
             // Skip inner cuts if not wanted
-            if (!isOuter && !includeInnerCuts)
+            if (!isOuter && !isHole)
                 continue;
 
             var region = regions[i];

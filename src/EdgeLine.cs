@@ -18,8 +18,8 @@ public sealed class EdgeLine : IEdgePrimitive
     }
 
     // IEdgePrimitive
-    public (double X, double Y) Start => (X1, Y1);
-    public (double X, double Y) End => (X2, Y2);
+    public (double, double) Start => (X1, Y1);
+    public (double, double) End => (X2, Y2);
 
     public void Reverse()
     {

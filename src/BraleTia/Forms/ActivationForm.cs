@@ -27,12 +27,17 @@ namespace BraleTia.Forms
         {
             FormDisplayHelper.ConfigureResponsiveForm(
                 this,
-                desktopPreferredSize: new(560, 700),
-                desktopMinimumSize: new(500, 560));
+                preferredSize: new(560, 700),
+                minimumSize: new(500, 560));
 
             FormBorderStyle = FormBorderStyle.Sizable;
             MaximizeBox = true;
             tblMainLayout.AutoScroll = true;
+            // Mono's font scaling shrinks these buttons below their text's height, which then is
+            // not drawn at all; grow-only auto size keeps the designer size where the text fits.
+            btnFingerprintExport.AutoSize = true;
+            btnCopyFingerprint.AutoSize = true;
+            btnRequestTrial.AutoSize = true;
         }
 
         private void ActivationForm_Load(object? sender, EventArgs e)

@@ -63,12 +63,12 @@ namespace BraleTia.Forms
             FormDisplayHelper.ConfigureResponsiveForm(this,
                 preferredSize: new Size(1050, 700),
                 minimumSize: new Size(850, 560),
-                maxScreenWorkingAreaRatio: 0.92);
+                maximumWorkingAreaRatio: 0.92);
 
             // The live alignment-pin preview is a supporting visual, not the primary
             // content.
             FormDisplayHelper.ConfigurePreviewCard(this, previewLayout, previewCard,
-                baseMinimumHeight: 280, baseMinimumWidth: 220);
+                minimumHeight: 280, minimumWidth: 220);
 
             AutoScroll = true;
         }

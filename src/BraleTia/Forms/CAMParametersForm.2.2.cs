@@ -1,3 +1,4 @@
+using FendaTor;
 using FendaTor.Cam.Manufacturing;
 using FendaTor.Cam.Gcode.PostProcessors;
 using FendaTor.Cam.Tools;
@@ -5,7 +6,6 @@ using FendaTor.Core;
 using FendaTor.Core.Settings;
 using FendaTor.Core.Session;
 using FendaTor.Forms.FormHelpers;
-using FendaTor.RendererEngine;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -337,7 +337,9 @@ namespace BraleTia.Forms
             return string.Join(" | ", block
                 .Replace("\r\n", "\n", StringComparison.Ordinal)
                 .Replace('\r', '\n')
-                .Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries));
+                .Split('\n')
+                .Select(line => line.Trim())
+                .Where(line => line.Length > 0));
         }
 
         private void btnGeneral_Click(object sender, EventArgs e)
@@ -497,7 +499,7 @@ namespace BraleTia.Forms
             // Clearing tools are limited to end mills and drills. The other lists show every tool
             // in the library.
             List<Tool> cuttingTools = tools
-                .Where(tool => tool.Type is ToolType.EndMill or ToolType.Drill)
+                .Where(tool => tool.Type is ToolType.Cylindrical or ToolType.Drill)
                 .ToList();
 
             BindClearingToolDefault(cmbClearingTool, cuttingTools);

@@ -1,8 +1,5 @@
 using Clipper2Lib;
-using BraleTia.Models;
-using BraleTia.Services;
 using BraleTia.Forms;
-using BraleTia.Controls.Gcode;
 
 namespace BraleTia.Forms
 {

@@ -1,7 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using BraleTia.Models;
-using BraleTia.Services;
 
 namespace BraleTia.Forms
 {

@@ -37,4 +37,34 @@ public partial class CAMParametersForm : Form
             || double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value);
 
     private sealed record ClearingToolDefaultChoice(int ToolId, string DisplayName);
+
+    /// <summary>
+    /// Adds a unit suffix to a label without stacking suffixes on repeated calls. The first
+    /// call stores the designer text in Tag, and every later call rebuilds from that text.
+    /// (Same as in CAMParametersForm.cs, which is left out of the build.)
+    /// </summary>
+    private void SetLabelWithUnit(Label label, string unit)
+    {
+        if (label.Tag == null)
+        {
+            // Store the original label text once
+            label.Tag = label.Text;
+        }
+
+        var baseText = label.Tag.ToString();
+
+        label.Text = $"{baseText} ({unit})";
+    }
+
+    /// <summary>
+    ///  Clean up any resources being used.
+    /// </summary>
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
 }

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using FendaTor.Cam.Tools;
 using FendaTor.Core;
-using FendaTor.Core.Constants;
 using FendaTor.Forms.FormHelpers;
 
 namespace BraleTia.Forms

@@ -12,7 +12,7 @@ namespace BraleTia.Forms
     {
         public enum LayerSelection
         {
-            All,
+            Both,
             Top,
             Bottom
         }
@@ -180,7 +180,7 @@ namespace BraleTia.Forms
             if (rbBottomLayer.Checked)
                 return LayerSelection.Bottom;
             // With no layer radio checked, all layers are used.
-            return LayerSelection.All;
+            return LayerSelection.Both;
         }
 
         private CutSide GetSelectedCutSide()

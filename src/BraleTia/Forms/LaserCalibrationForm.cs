@@ -1,5 +1,4 @@
 using System.Drawing.Drawing2D;
-using FendaTor.Cam.Polygons;
 using Clipper2Lib;
 using FendaTor.Core;
 using FendaTor.Forms.FormHelpers;
@@ -7,28 +6,11 @@ using FendaTor.Cam.Toolpaths;
 using FendaTor.Cam.Calibration;
 using FendaTor.Cam.Gcode;
 using FendaTor.Cam.Gcode.PostProcessors;
-using FendaTor.Cam.Hershey;
 
 namespace BraleTia.Forms
 {
     public partial class LaserCalibrationForm : Form
     {
-        /// <summary>
-        /// Overlap percentages shown by the read-only calibration calculator.
-        /// </summary>
-        private static readonly double[] CalculatorOverlapPercentages =
-        {
-            50,
-            55,
-            65,
-            70,
-            75,
-            80,
-            85,
-            90,
-            95
-        };
-
         /// <summary>
         /// Both toolpaths stay null until a successful Calculate. They are reset to null on a
         /// failed build or by ResetPreviewState.
@@ -195,7 +177,9 @@ namespace BraleTia.Forms
             // After a DPI change the layout has not yet been recalculated. BeginInvoke defers the
             // resize until pending messages are processed, so ScalePx and the row heights reflect
             // the new DPI.
-            DpiChanged += (_, _) => BeginInvoke(new Action(UpdateCalibrationPreviewSize));
+            // Form.DpiChanged is missing in Mono's Windows Forms (MissingMethodException), so the
+            // event is left unsubscribed; the preview still resizes with previewLayout.
+            // DpiChanged += (_, _) => BeginInvoke(new Action(UpdateCalibrationPreviewSize));
             UpdateCalibrationPreviewSize();
         }
 

@@ -1,5 +1,4 @@
 using FendaTor.Core.Settings;
-using FendaTor.UI.Controls;
 using FendaTor.Cam.Gcode;
 using FendaTor.Core;
 using System;
@@ -10,14 +9,13 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using FendaTor.Forms.FormHelpers;
-using FendaTor.UI.Controls;
 
 namespace BraleTia.Forms
 {
     public partial class ProgramSettingsForm : Form
     {
         private readonly FendaTor.Core.ApexClass _apex;
-        private readonly Timer _saveMessageTimer = new Timer { Interval = 2200 };
+        private readonly System.Windows.Forms.Timer _saveMessageTimer = new System.Windows.Forms.Timer { Interval = 2200 };
         private ProgramSettingsUiHelper _uiHelper;
         private ProgramSettingsFileHelper _fileHelper;
         private ProgramSettingsImportHelper _importHelper;
@@ -387,7 +385,6 @@ namespace BraleTia.Forms
             using var dialog = new FolderBrowserDialog
             {
                 Description = description,
-                UseDescriptionForTitle = true,
                 ShowNewFolderButton = true
             };
 

@@ -117,7 +117,7 @@ public partial class SilkscreenForm : Form
         {
             AddToolpath(
                 _apex.Model.Silkscreen.Front,
-                _apex.SilkscreenSurfaces?.Top ?? Array.Empty<FendaTor.Regions.SilkscreenSurface>(),
+                _apex.SilkscreenSurfaces?.Top ?? new List<FendaTor.Regions.SilkscreenSurface>(),
                 "F.Cu");
         }
 
@@ -125,7 +125,7 @@ public partial class SilkscreenForm : Form
         {
             AddToolpath(
                 _apex.Model.Silkscreen.Back,
-                _apex.SilkscreenSurfaces?.Bottom ?? Array.Empty<FendaTor.Regions.SilkscreenSurface>(),
+                _apex.SilkscreenSurfaces?.Bottom ?? new List<FendaTor.Regions.SilkscreenSurface>(),
                 "B.Cu");
         }
 

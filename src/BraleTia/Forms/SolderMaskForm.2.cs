@@ -393,10 +393,10 @@ namespace BraleTia.Forms
         {
             if (tool == null)
                 return false;
-            // Conical and Router tools pass regardless of tip size. Any other type needs TipSize >
+            // Conical and Cylindrical (router) tools pass regardless of tip size. Any other type needs TipSize >
             // 0, so a tip of 0 on such a tool turns the label dark red.
             return tool.Type == ToolType.Conical
-                || tool.Type == ToolType.Router
+                || tool.Type == ToolType.Cylindrical
                 || tool.TipSize > 0;
         }
 

@@ -159,7 +159,7 @@ public sealed class SurfaceMapViewControl : Control
         double x = vertex.X - centerX;
         double y = vertex.Y - centerY;
 
-        if (ViewMode == SurfaceMapViewMode.TopDown)
+        if (ViewMode == SurfaceMapViewMode.Top)
         {
             // Top-down gives every vertex zero depth, so triangle draw order is just the stable
             // order of the mesh.

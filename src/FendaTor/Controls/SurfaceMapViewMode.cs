@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using FendaTor.Cnc.SurfaceMapping;
-using DataPoint = FendaTor.DataPoint;
 
 namespace FendaTor.Controls;
 

@@ -24,7 +24,7 @@ namespace FendaTor.Core {
             using var content = new StringContent(json, Encoding.UTF8, "application/json");
 
             try {
-                using var response = await httpClient.PostAsync("https://licensing.example/api/v2/activate", content);
+                using var response = await httpClient.PostAsync(Environment.GetEnvironmentVariable("FENDATOR_LICENSE_URL") ?? "https://licensing.example/api/v2/activate", content);
                 string responseJson = await response.Content.ReadAsStringAsync();
 
                 ActivationResponseV2? parsed = null;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using FendaTor.Cam.Gcode;
 using FendaTor.Cam.Gcode.PostProcessors;
-using FendaTor.Cam.Machine;
 using FendaTor.Cam.Manufacturing;
 using FendaTor.Cam.Toolpaths;
 using FendaTor.Cam.Tools;
@@ -171,7 +170,7 @@ public sealed class ApexClass {
         BoardViewModel rawModel =
             KiCadBuilder.Build(
                 parsedBoard,
-                boardThickness: 1.6f,
+                defaultBoardThickness: 1.6f,
                 info,
                 CuttingDefaults.LaserAblation.Silkscreen);
 

@@ -27,8 +27,8 @@ public sealed class EdgeArc : IEdgePrimitive
         Recalculate();
     }
 
-    public (double x, double y) Start => (SX, SY);
-    public (double x, double y) End => (EX, EY);
+    public (double, double) Start => (SX, SY);
+    public (double, double) End => (EX, EY);
 
     /// <summary>
     /// Swaps the endpoints and keeps the midpoint, so the path is unchanged and only its direction

@@ -14,8 +14,8 @@ public sealed class EdgeCircle : IEdgePrimitive
         CX = cx; CY = cy; Radius = radius;
     }
 
-    public (double x, double y) Start => (CX + Radius, CY);
-    public (double x, double y) End => (CX + Radius, CY);
+    public (double, double) Start => (CX + Radius, CY);
+    public (double, double) End => (CX + Radius, CY);
     /// <summary>
     /// A full circle looks the same in either direction, so there is nothing to reverse.
     /// </summary>

@@ -12,8 +12,8 @@ public sealed class EdgeCurve : IEdgePrimitive
     public List<(double X, double Y)> Points { get; }
     public EdgeCurve(List<(double X, double Y)> points) => Points = points;
 
-    public (double X, double Y) Start => Points[0];
-    public (double X, double Y) End => Points[^1];
+    public (double, double) Start => Points[0];
+    public (double, double) End => Points[^1];
     /// <summary>
     /// Reverses the shared list in place, which also changes it for anyone else holding that list.
     /// </summary>

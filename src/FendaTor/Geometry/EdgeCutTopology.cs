@@ -1,5 +1,3 @@
-using DataPoint = FendaTor.DataPoint;
-
 namespace FendaTor.Geometry;
 
 public enum EdgeCutTopologyState

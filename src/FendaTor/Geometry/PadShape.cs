@@ -1,7 +1,3 @@
-using System.Reflection.Metadata.Ecma335;
-using DataPoint = FendaTor.DataPoint;
-using Point = FendaTor.Point;
-
 namespace FendaTor.Geometry;
 
 /// <summary>

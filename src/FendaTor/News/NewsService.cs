@@ -28,7 +28,7 @@ namespace FendaTor.News
 
         public static async Task<List<NewsMessage>> FetchAsync()
         {
-            const string url = "https://updates.example/api/news";
+            string url = Environment.GetEnvironmentVariable("FENDATOR_NEWS_URL") ?? "https://updates.example/api/news";
 
             using var response = await _client.GetAsync(url);
             // Non-success status codes throw here and callers must handle them.

@@ -23,7 +23,7 @@ namespace FendaTor.News
         private readonly Label _header;
         private readonly FlowLayoutPanel _body;
         private readonly Button _toggle;
-        private readonly Timer _timer;
+        private readonly System.Windows.Forms.Timer _timer;
 
         private bool _isOpen;
         private int _targetWidth;
@@ -32,7 +32,7 @@ namespace FendaTor.News
         /// <summary>
         /// Closes the panel 5 seconds after ShowNews unless the user has taken over.
         /// </summary>
-        private readonly Timer _autoCloseTimer;
+        private readonly System.Windows.Forms.Timer _autoCloseTimer;
         private bool _openedManually;
 
         public NewsSlideController(
@@ -40,7 +40,7 @@ namespace FendaTor.News
             Label header,
             FlowLayoutPanel body,
             Button toggle,
-            Timer timer)
+            System.Windows.Forms.Timer timer)
         {
             _slidePanel = slidePanel;
             _header = header;
@@ -48,7 +48,7 @@ namespace FendaTor.News
             _toggle = toggle;
             _timer = timer;
 
-            _autoCloseTimer = new Timer
+            _autoCloseTimer = new System.Windows.Forms.Timer
             {
                 Interval = 5000
             };

@@ -110,9 +110,9 @@ namespace FendaTor.Regions
 				.ToList();
 
 			topology = new EdgeCutTopologyResult(
-				totalEdgePrimitivesFound: allPrimitives.Count,
-				usedContourPrimitives: usedContourPrimitives,
-				unusedPrimitives: unusedPrimitives);
+				sourcePrimitiveCount: allPrimitives.Count,
+				closedContours: usedContourPrimitives,
+				unconnectedPrimitives: unusedPrimitives);
 
 			return result;
 		}

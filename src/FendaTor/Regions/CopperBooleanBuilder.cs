@@ -135,37 +135,39 @@ public static class CopperBooleanBuilder
             }
         }
 
-        using var pen = new Pen(Color.Black, (float)(width * 10))
-        {
-            LineJoin = LineJoin.Round,
-            StartCap = LineCap.Round,
-            EndCap = LineCap.Round
-        };
-
-        try
-        {
-            // Widen can throw for degenerate geometry; that path is then skipped instead of
-            // failing the whole build.
-            gp.Widen(pen);
-        }
-        catch
-        {
-            return null;
-        }
-        // Flatten turns Bezier curves into line segments, so PathPoints can be used directly as a
-        // polygon.
+        // GraphicsPath.Widen does nothing under Mono's libgdiplus, which would leave every track
+        // as its bare centre line. The flattened centre line is offset by half the width with
+        // Clipper2 instead, with round joins and caps as the pen had.
+        // Flatten turns the arcs into line segments, so PathPoints are the centre line itself.
         gp.Flatten();
 
         var gdiPts = gp.PathPoints;
-        if (gdiPts == null || gdiPts.Length < 3)
+        if (gdiPts == null || gdiPts.Length < 2)
         {
             return null;
         }
 
-        var result = new List<(double X, double Y)>(gdiPts.Length);
+        var centreLine = new PathD(gdiPts.Length);
         foreach (var p in gdiPts)
         {
-            result.Add((p.X / 10.0, p.Y / 10.0));
+            centreLine.Add(new PointD(p.X / 10.0, p.Y / 10.0));
+        }
+
+        var widened = Clipper.InflatePaths(new PathsD { centreLine }, width / 2.0, JoinType.Round, EndType.Round, 2.0, 4);
+
+        // A track that closes on itself also gives an inner hole; the outer outline is the one
+        // with the largest area.
+        var outline = widened.OrderByDescending(candidate => Math.Abs(Clipper.Area(candidate))).FirstOrDefault();
+
+        if (outline == null || outline.Count < 3)
+        {
+            return null;
+        }
+
+        var result = new List<(double X, double Y)>(outline.Count);
+        foreach (var p in outline)
+        {
+            result.Add((p.x, p.y));
         }
 
         return result;

@@ -1,4 +1,3 @@
-using Point = FendaTor.Point;
 
 namespace FendaTor.Rendering;
 

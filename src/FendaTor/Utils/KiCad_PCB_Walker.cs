@@ -1,6 +1,4 @@
 using FendaTor.Geometry;
-using DataPoint = FendaTor.DataPoint;
-using Point = FendaTor.Point;
 
 namespace FendaTor.Utils;
 

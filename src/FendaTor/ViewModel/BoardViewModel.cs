@@ -1,4 +1,5 @@
 using FendaTor.Geometry;
+using FendaTor.Geometry.Silkscreen;
 using FendaTor.Regions;
 
 namespace FendaTor.ViewModel;
@@ -37,6 +38,11 @@ public sealed class BoardViewModel
     /// </summary>
     public IReadOnlyList<EdgeLine> EdgeCuts => EdgeLines;
     public IReadOnlyList<Zone> Zones { get; }
+    /// <summary>
+    /// Front and back silkscreen artwork, from the KiCad silkscreen layers or the Gerber
+    /// silkscreen files.
+    /// </summary>
+    public SilkscreenArtwork Silkscreen { get; }
 
     private readonly List<EdgeArc> _edgeArcs = new();
     private readonly List<EdgeCircle> _edgeCircles = new();
@@ -57,7 +63,8 @@ public sealed class BoardViewModel
         IReadOnlyList<EdgeCircle> edgeCircles,
         IReadOnlyList<Segment> segments,
         IReadOnlyList<ArcSegment> arcSegments,
-        IReadOnlyList<Zone> zones)
+        IReadOnlyList<Zone> zones,
+        SilkscreenArtwork silkscreen)
     {
 
         MinX = minX;
@@ -86,6 +93,7 @@ public sealed class BoardViewModel
         this.Segments = segments;
         this.ArcSegments = arcSegments;
         this.Zones = zones;
+        this.Silkscreen = silkscreen;
 
     }
 

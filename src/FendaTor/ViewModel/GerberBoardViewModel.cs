@@ -35,7 +35,8 @@ public static class GerberBoardViewModel
 
             segments: result.Segments,
             arcSegments: result.ArcSegments,
-            zones: result.Zones
+            zones: result.Zones,
+            silkscreen: result.Silkscreen
         );
     }
 }

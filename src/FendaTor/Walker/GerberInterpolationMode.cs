@@ -1,5 +1,3 @@
-using Point = FendaTor.Point;
-
 namespace FendaTor.Walker;
 
 /// <summary>

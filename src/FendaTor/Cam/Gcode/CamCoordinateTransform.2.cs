@@ -2,7 +2,6 @@ using FendaTor.Core.Settings;
 using System;
 using Clipper2Lib;
 using FendaTor.Cam.Toolpaths;
-using FendaTor.Primitives;
 using FendaTor.Regions;
 
 namespace FendaTor.Cam.Gcode;
@@ -25,7 +24,7 @@ public class CamCoordinateTransform
         {
             xPos = settings.MirrorXCoordinateMode switch
             {
-                MirrorXCoordinateMode.LeftBoardOriginFlip =>
+                MirrorXCoordinateMode.CartesianAroundPcbReference =>
                     -xPos,
 
                 MirrorXCoordinateMode.PcbBoardFlipWithinBounds =>

@@ -43,7 +43,7 @@ public static class LaserCalibrationGCodeBuilder
             profile,
             apex,
             result,
-            safeZ: 0);
+            toolChangeZ: 0);
         // A null value means the power state is unknown. The first EmitLaserPower call always
         // emits something, even for 0.
         int? activePowerValue = null;
@@ -126,7 +126,7 @@ public static class LaserCalibrationGCodeBuilder
             profile,
             apex,
             result,
-            safeZ: 0);
+            toolChangeZ: 0);
         int? activePowerValue = null;
 
         renderer.EmitProgramHeader();

@@ -4,7 +4,7 @@ using FendaTor.Cam.Tools;
 using FendaTor.Cam.Validation;
 
 using FendaTor.Regions;
-using FendaTor.Regions.ClearingRegionBuilder;
+using static FendaTor.Regions.ClearingRegionBuilder;
 
 namespace FendaTor.Cam.Toolpaths;
 

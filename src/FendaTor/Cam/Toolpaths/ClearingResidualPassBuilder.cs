@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Clipper2Lib;
 using FendaTor.Cam.Validation;
-using FendaTor.Regions.ClearingRegionBuilder;
+using static FendaTor.Regions.ClearingRegionBuilder;
 
 namespace FendaTor.Cam.Toolpaths;
 

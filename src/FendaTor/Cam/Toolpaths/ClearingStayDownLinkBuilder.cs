@@ -121,7 +121,7 @@ public static class ClearingStayDownLinkBuilder
         foreach (ClearingStayDownZoneMetrics metric in result.ZoneMetrics.OrderByDescending(metric => metric.Elapsed))
         {
             Debug.WriteLine(
-                $"[ClearingStayDown] Slowest S{metric.SortIndex}: {metric.Elapsed.TotalMilliseconds:F1} ms, paths={metric.PathCount}, evaluated={metric.EvaluatedConnectorCount}, links={metric.AcceptedLinkCount}");
+                $"[ClearingStayDown] Slowest S{metric.ZoneSortIndex}: {metric.Elapsed.TotalMilliseconds:F1} ms, paths={metric.ContourCount}, evaluated={metric.EvaluatedConnectorCount}, links={metric.LinkedTransitionCount}");
         }
 
         return result;

@@ -73,7 +73,7 @@ namespace FendaTor.Cam.Toolpaths
                 return result;
             }
 
-            if (rangeMode != ContourRangeMode.OriginalOnly)
+            if (rangeMode != ContourRangeMode.FixedPassCount)
                 throw new ArgumentOutOfRangeException(nameof(rangeMode));
 
             for (int index = 0; index < isolationPasses; index++)

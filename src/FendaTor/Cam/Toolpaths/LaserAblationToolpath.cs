@@ -4,7 +4,7 @@ using FendaTor.Core.Settings;
 
 namespace FendaTor.Cam.Toolpaths
 {
-    public sealed class LaserAblationToolpath : ISolderMaskPreviewToolpath
+    public sealed class LaserAblationToolpath : ISolderMaskPreviewToolpath, IManufacturingToolpath
     {
         /// <summary>
         /// Empty by default; the builder is expected to assign the layer.
@@ -13,7 +13,7 @@ namespace FendaTor.Cam.Toolpaths
         public LaserAblationPattern Pattern { get; set; } =
             LaserAblationPattern.Concentric;
         public LaserPathDirection Direction { get; set; } =
-            LaserPathDirection.Inward;
+            LaserPathDirection.Clockwise;
         /// <summary>
         /// Defaults to one pass so an unconfigured toolpath still runs once.
         /// </summary>

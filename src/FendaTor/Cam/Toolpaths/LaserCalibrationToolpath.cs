@@ -47,8 +47,8 @@ namespace FendaTor.Cam.Toolpaths
         /// <summary>
         /// Each row carries its own feed-rate label and a divider line alongside its power marks.
         /// </summary>
-        public LaserCalibrationMark FeedLabel { get; init; }
-        public LaserCalibrationMark Divider { get; init; }
+        public LaserCalibrationMark FeedLabel { get; set; }
+        public LaserCalibrationMark Divider { get; set; }
     }
 
     public sealed class LaserCalibrationMark

@@ -1,7 +1,5 @@
 using FendaTor.Geometry;
 using FendaTor.Geometry.Silkscreen;
-using DataPoint = FendaTor.DataPoint;
-using Point = FendaTor.Point;
 
 namespace FendaTor.Cam.Toolpaths;
 

@@ -1,6 +1,6 @@
 using Clipper2Lib;
 using FendaTor.Cam.Toolpaths;
-using FendaTor.Regions.ClearingRegionBuilder;
+using static FendaTor.Regions.ClearingRegionBuilder;
 
 namespace FendaTor.Cam.Validation;
 

@@ -28,8 +28,8 @@ public static class ClearingToolpathValidator
         double extraCopperClearance = 0,
         PathsD? keepOuts = null,
         double boundaryToleranceMm = 0.01,
-        bool requireMasterContours = true,
-        bool requireMachiningPaths = true)
+        bool allowToolSizedContourReduction = true,
+        bool allowPreviousContourSettling = true)
     {
         ArgumentNullException.ThrowIfNull(toolpath);
         ArgumentNullException.ThrowIfNull(boardSubstrate);
@@ -42,12 +42,12 @@ public static class ClearingToolpathValidator
         var result = new ClearingToolpathValidationResult();
         if (toolpath.EffectiveToolDiameter <= 0)
             result.Errors.Add("The effective clearing-tool diameter is not positive.");
-        if (requireMachiningPaths && toolpath.Zones.Count == 0)
+        if (allowPreviousContourSettling && toolpath.Zones.Count == 0)
             result.Errors.Add("No reachable clearing zones produced a toolpath.");
 
         foreach (var zone in toolpath.Zones)
         {
-            if (requireMasterContours && zone.MasterContours.Count == 0)
+            if (allowToolSizedContourReduction && zone.MasterContours.Count == 0)
                 result.Errors.Add($"Clearing zone {zone.SortIndex} has no master contour.");
             // Closure is checked whatever the requirement flags are, so an empty list simply
             // yields no errors.

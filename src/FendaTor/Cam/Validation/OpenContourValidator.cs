@@ -55,7 +55,7 @@ public static class OpenContourValidator
             cutSide,
             extraOffset,
             ContourRangeMode.FixedPassCount,
-            passCount: 1);
+            boardBoundary: null, isolationPasses: 1);
 
          // When the offset swallows the whole surface, the closed outline itself is reported so
          // the surface is still flagged.

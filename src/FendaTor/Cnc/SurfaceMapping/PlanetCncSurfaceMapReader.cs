@@ -67,6 +67,6 @@ public sealed partial class PlanetCncSurfaceMapReader
     /// Accepts forms like X230.6, y -1., Z.5 and Z1e-3, with optional space between the axis letter
     /// and the number.
     /// </summary>
-    [GeneratedRegex(@"(?<axis>[XYZ])\s*(?<value>[+-]?(?:\d+(?:\.\d*)?|\.\d+)(?:[Ee][+-]?\d+)?)", RegexOptions.CultureInvariant | RegexOptions.IgnoreCase)]
-    private static partial Regex CoordinateTokenRegex();
+    private static readonly Regex CoordinateTokenPattern = new(@"(?<axis>[XYZ])\s*(?<value>[+-]?(?:\d+(?:\.\d*)?|\.\d+)(?:[Ee][+-]?\d+)?)", RegexOptions.CultureInvariant | RegexOptions.IgnoreCase);
+    private static Regex CoordinateTokenRegex() => CoordinateTokenPattern;
 }

@@ -84,7 +84,7 @@ public sealed class SurfaceMapColorScale
         double midpointZ = minimumZ + ((maximumZ - minimumZ) / 2d);
 
         return new SurfaceMapColorScale(
-            SurfaceMapColorScaleMode.AutoMinimumMidpointMaximum,
+            SurfaceMapColorScaleMode.AutoRange,
             minimumZ,
             midpointZ,
             maximumZ,
@@ -115,7 +115,7 @@ public sealed class SurfaceMapColorScale
 
         // Example: reference 0 with tolerance 0.05 gives low at −0.05 and high at +0.05.
         return new SurfaceMapColorScale(
-            SurfaceMapColorScaleMode.FixedReferenceTolerance,
+            SurfaceMapColorScaleMode.FixedTolerance,
             referenceZ - tolerance,
             referenceZ,
             referenceZ + tolerance,

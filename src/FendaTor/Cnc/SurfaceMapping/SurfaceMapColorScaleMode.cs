@@ -1,5 +1,3 @@
-using DataPoint = FendaTor.DataPoint;
-using Point = FendaTor.Point;
 
 namespace FendaTor.Cnc.SurfaceMapping;
 

@@ -103,7 +103,7 @@ public sealed class SurfaceMapCsvReader
 
     private static string[] Split(string line, char delimiter)
     {
-        return line.Split(delimiter, StringSplitOptions.TrimEntries);
+        return line.Split(delimiter).Select(field => field.Trim()).ToArray();
     }
 
     private static (int X, int Y, int Z) ResolveHeader(string[] fields, int lineNumber)

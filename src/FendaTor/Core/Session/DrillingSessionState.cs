@@ -29,8 +29,8 @@ namespace FendaTor.Core.Session
             return new DrillingSessionState
             {
                 AssignmentMode = defaults.UseSingleTool
-                    ? DrillingToolAssignmentMode.SingleTool
-                    : DrillingToolAssignmentMode.PerGroup,
+                    ? DrillingToolAssignmentMode.OneToolForAll
+                    : DrillingToolAssignmentMode.AutoMatch,
                 SingleToolId   = defaults.UseSingleTool ? defaults.SingleToolId : null,
                 ExtraDepth     = defaults.ExtraDepth,
                 IsDirty        = false

@@ -49,8 +49,8 @@ namespace FendaTor.Core.Session
                 SolderMask       = SolderMaskSessionState.CreateFromDefaults(defaults.SolderMaskRemoval),
                 Manufacturing    = new ManufacturingSessionState
                 {
-                    OutputUnits = defaults.General.Units == FendaTor.Utils.Units.Millimeters
-                        ? FendaTor.Utils.ImportUnits.Millimetres
+                    OutputUnits = defaults.General.Units == LengthUnits.Mm
+                        ? FendaTor.Utils.ImportUnits.Millimeters
                         : FendaTor.Utils.ImportUnits.Inches
                 }
             };

@@ -1,8 +1,5 @@
 using System;
 using System.ComponentModel;
-using static FendaTor.Core.Manufacturing.ManufacturingConstants;
-using DataPoint = FendaTor.DataPoint;
-using Point = FendaTor.Point;
 using static System.ComponentModel.TypeDescriptor;
 
 namespace FendaTor.Core.Settings;

@@ -59,7 +59,7 @@ namespace FendaTor.Core.Settings
         public string DefaultBackupFolder { get; set; } = "";
 
         // Artwork / geometry import
-        public decimal GeometryMatchToleranceMm { get; set; } = 0.0001m;          // GeometryMatchToleranceMm
+        public decimal GeometryMatchToleranceMm { get; set; } = 0.0100m;          // GeometryMatchToleranceMm (10 µm)
         public string DefaultUnits { get; set; } = "mm";                          // DefaultUnits
         public string ArcTolerance { get; set; } = "";                            // ArcTolerance
         public string SegmentResolution { get; set; } = "";                       // SegmentResolution

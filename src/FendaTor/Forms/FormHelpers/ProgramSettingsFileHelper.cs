@@ -44,7 +44,7 @@ namespace FendaTor.Forms.FormHelpers
             // Values from 1 to 1440 minutes are accepted, so at most one day; empty or invalid
             // text keeps the stored interval.
             settings.AutoSaveIntervalMinutes = UiInputHelper.ReadInt(
-                _form.TxtSaveInterval, settings.AutoSaveIntervalMinutes, "Auto-save interval", min: 1, max: 1440);
+                _form.TxtSaveInterval, settings.AutoSaveIntervalMinutes, "Auto-save interval", minValue: 1, maxValue: 1440);
         }
 
         public void WireEvents()

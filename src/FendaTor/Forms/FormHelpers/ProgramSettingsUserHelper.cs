@@ -39,10 +39,10 @@ namespace FendaTor.Forms.FormHelpers
             settings.ShowWelcomePanel = _form.CbWelcomePanel.Checked;
             settings.InvertMouseWheelZoom = _form.CbInvertWheel.Checked;
             settings.SplitManufacturingProgramIntoSeparateFiles = _form.CbSplitManufacturingProgram.Checked;
-            // Any index except 1, including -1 for no selection, saves as NegateGerber.
+            // Any index except 1, including -1 for no selection, saves as CartesianAroundPcbReference.
             settings.DefaultMirrorXCoordinateMode = _form.CmbDefaultMirrorXCoordinateMode.SelectedIndex == 1
                 ? MirrorXCoordinateMode.PcbBoardFlipWithinBounds
-                : MirrorXCoordinateMode.NegateGerber;
+                : MirrorXCoordinateMode.CartesianAroundPcbReference;
             settings.WarnBeforeMirroredGCode = _form.CbWarnBeforeMirroredGCode.Checked;
 
             // With no selection, index -1, the stored preference is kept unchanged.

@@ -34,8 +34,8 @@ namespace FendaTor.Forms.FormHelpers
             TextBox box,
             double fallback,
             string name,
-            double? min = null,
-            double? max = null)
+            double? minValue = null,
+            double? maxValue = null)
         {
             var text = box.Text.Trim();
 
@@ -68,30 +68,30 @@ namespace FendaTor.Forms.FormHelpers
             var originalValue = value;
 
             // Limits
-            if (min.HasValue && value < min.Value)
-                value = min.Value;
+            if (minValue.HasValue && value < minValue.Value)
+                value = minValue.Value;
 
-            if (max.HasValue && value > max.Value)
-                value = max.Value;
+            if (maxValue.HasValue && value > maxValue.Value)
+                value = maxValue.Value;
 
             if (value != originalValue)
             {
                 string rangeText;
 
-                if (min.HasValue && max.HasValue)
+                if (minValue.HasValue && maxValue.HasValue)
                 {
                     rangeText =
-                        $"Allowed range: {min.Value} to {max.Value}";
+                        $"Allowed range: {minValue.Value} to {maxValue.Value}";
                 }
-                else if (min.HasValue)
+                else if (minValue.HasValue)
                 {
                     rangeText =
-                        $"Minimum allowed value: {min.Value}";
+                        $"Minimum allowed value: {minValue.Value}";
                 }
                 else
                 {
                     rangeText =
-                        $"Maximum allowed value: {max.Value}";
+                        $"Maximum allowed value: {maxValue.Value}";
                 }
 
                 MessageBox.Show(
@@ -119,8 +119,8 @@ namespace FendaTor.Forms.FormHelpers
             TextBox tb,
             int fallback,
             string fieldName,
-            int? min = null,
-            int? max = null)
+            int? minValue = null,
+            int? maxValue = null)
         {
             var text = tb.Text.Trim();
 
@@ -148,30 +148,30 @@ namespace FendaTor.Forms.FormHelpers
 
             var originalValue = value;
 
-            if (min.HasValue && value < min.Value)
-                value = min.Value;
+            if (minValue.HasValue && value < minValue.Value)
+                value = minValue.Value;
 
-            if (max.HasValue && value > max.Value)
-                value = max.Value;
+            if (maxValue.HasValue && value > maxValue.Value)
+                value = maxValue.Value;
 
             if (value != originalValue)
             {
                 string rangeText;
 
-                if (min.HasValue && max.HasValue)
+                if (minValue.HasValue && maxValue.HasValue)
                 {
                     rangeText =
-                        $"Allowed range: {min.Value} to {max.Value}";
+                        $"Allowed range: {minValue.Value} to {maxValue.Value}";
                 }
-                else if (min.HasValue)
+                else if (minValue.HasValue)
                 {
                     rangeText =
-                        $"Minimum allowed value: {min.Value}";
+                        $"Minimum allowed value: {minValue.Value}";
                 }
                 else
                 {
                     rangeText =
-                        $"Maximum allowed value: {max.Value}";
+                        $"Maximum allowed value: {maxValue.Value}";
                 }
 
                 MessageBox.Show(

@@ -6,6 +6,17 @@ namespace FendaTor.Forms.FormHelpers
 {
     public static class UiScaling
     {
+        // Control.DeviceDpi is missing in Mono's Windows Forms; the screen's DPI from a desktop
+        // Graphics stands in for it (read once, as the program is not per-monitor DPI aware).
+        private static float? _screenDpi;
+        private static float ScreenDpi => _screenDpi ??= ReadScreenDpi();
+
+        private static float ReadScreenDpi()
+        {
+            using var graphics = Graphics.FromHwnd(IntPtr.Zero);
+            return graphics.DpiX;
+        }
+
         // Converts a "reference pixel" value (authored at 96 DPI) to the
         // actual pixel value at the control's current DPI.
         //
@@ -15,7 +26,7 @@ namespace FendaTor.Forms.FormHelpers
         public static int ScalePx(Control control, int px)
         {
             // At 144 DPI the scale is 1.5, so 10 reference pixels become 15.
-            float scale = control.DeviceDpi / 96f;
+            float scale = ScreenDpi / 96f;
             // Math.Round uses banker's rounding, so 2.5 becomes 2 and 3.5 becomes 4.
             return (int)Math.Round(px * scale);
         }

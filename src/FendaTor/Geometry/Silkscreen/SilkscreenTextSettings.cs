@@ -1,6 +1,3 @@
-using DataPoint = FendaTor.DataPoint;
-using Point = FendaTor.Point;
-
 namespace FendaTor.Geometry.Silkscreen;
 
 /// <summary>

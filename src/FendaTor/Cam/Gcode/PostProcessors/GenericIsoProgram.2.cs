@@ -97,7 +97,7 @@ public sealed class GenericIsoProgram
                         break;
                     }
 
-                    foreach (var tc in operationContext.PreparedToolpath.Contours)
+                    foreach (var tc in ((Toolpath)operationContext.PreparedToolpath).Contours)
                     {
                         // Checked before incrementing, so exactly MaxContours contours are emitted
                         // in total; with a limit of 0 none are.
@@ -299,7 +299,7 @@ public sealed class GenericIsoProgram
         r.AddLine("( ----- Header -----)");
         // Units, absolute coordinates, feed per minute, XY plane and first work offset are set
         // once, before any motion.
-        r.AddLine(apex.OutputUnits == ToolpathOutputUnits.Millimeters ? "G21" : "G20");
+        r.AddLine(apex.OutputUnits == Utils.ImportUnits.Millimeters ? "G21" : "G20");
         r.AddLine("G90");
         r.AddLine("G94");
         r.AddLine("G17");

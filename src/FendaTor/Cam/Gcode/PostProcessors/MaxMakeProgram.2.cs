@@ -96,7 +96,7 @@ public sealed class MaxMakeProgram
                         break;
                     }
 
-                    foreach (var tc in operationContext.PreparedToolpath.Contours)
+                    foreach (var tc in ((Toolpath)operationContext.PreparedToolpath).Contours)
                     {
                         // Checked before incrementing, so exactly MaxContours contours are emitted
                         // across all contouring jobs.
@@ -285,7 +285,7 @@ public sealed class MaxMakeProgram
 
     private void EmitProgramHeader(ApexClass apex, GCodeBuildResult r)
     {
-        r.AddLine(apex.OutputUnits == ToolpathOutputUnits.Millimeters ? "G21" : "G20");
+        r.AddLine(apex.OutputUnits == Utils.ImportUnits.Millimeters ? "G21" : "G20");
         r.AddLine("G90");
         r.AddLine("G94");
         r.AddLine("G17");

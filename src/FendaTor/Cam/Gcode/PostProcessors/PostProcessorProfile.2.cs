@@ -1,6 +1,4 @@
 using System.Text.Json.Serialization;
-using DataPoint = FendaTor.DataPoint;
-using Point = FendaTor.Point;
 
 namespace FendaTor.Cam.Gcode.PostProcessors;
 

@@ -127,7 +127,7 @@ public sealed class PostProcessorTemplateRenderer
                 ("{GeneratedAt}", DateTime.Now.ToString(
                     "yyyy-MM-dd HH:mm:ss",
                     CultureInfo.InvariantCulture)),
-                ("{UnitsCommand}", _apex.OutputUnits == Units.Metric ? "G21" : "G20")));
+                ("{UnitsCommand}", _apex.OutputUnits == Utils.ImportUnits.Millimeters ? "G21" : "G20")));
     }
 
     /// <summary>

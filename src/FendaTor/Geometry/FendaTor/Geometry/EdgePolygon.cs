@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-namespace FendaTor.Geometry.FendaTor.Geometry;
+namespace FendaTor.Geometry;
 
 /// <summary>
 /// Closed outline stored as a list of points copied from the input.

@@ -1,0 +1,126 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FendaTor.Forms.FormHelpers
+{
+    /// <summary>
+    /// Sizes dialogs and their preview cards from logical (96 DPI) sizes so they fit smaller or
+    /// high-DPI screens. Call it after InitializeComponent.
+    /// </summary>
+    public static class FormDisplayHelper
+    {
+        // The forms were laid out at 200 %: their designers set AutoScaleDimensions to 13 x 32. The
+        // runtime replaces AutoScaleDimensions with CurrentAutoScaleDimensions once it has scaled
+        // the form, so the designer's value can't be read back after InitializeComponent.
+        private static readonly SizeF DesignAutoScaleDimensions = new SizeF(13F, 32F);
+
+        /// <summary>
+        /// Gives the form its preferred size and minimum size, both scaled to the current DPI and
+        /// capped at the given share of the screen's working area, so on a small screen the form
+        /// shrinks and its content scrolls instead of running off the screen.
+        /// </summary>
+        public static void ConfigureResponsiveForm(
+            Form form,
+            Size preferredSize,
+            Size minimumSize,
+            double maximumWorkingAreaRatio = 0.92,
+            SizeF designAutoScaleDimensions = default)
+        {
+            ArgumentNullException.ThrowIfNull(form);
+
+            ScaleTableLayouts(form, designAutoScaleDimensions);
+
+            // The form has no handle yet; the screen under the cursor is the one the owner was
+            // clicked on.
+            Rectangle workingArea = Screen.FromPoint(Cursor.Position).WorkingArea;
+            var maximum = new Size(
+                (int)(workingArea.Width * maximumWorkingAreaRatio),
+                (int)(workingArea.Height * maximumWorkingAreaRatio));
+
+            Size preferred = UiScaling.ScaleSize(form, preferredSize.Width, preferredSize.Height);
+            Size minimum = UiScaling.ScaleSize(form, minimumSize.Width, minimumSize.Height);
+
+            // The minimum comes first, because Size is clamped to MinimumSize when set.
+            form.MinimumSize = new Size(
+                Math.Min(minimum.Width, maximum.Width),
+                Math.Min(minimum.Height, maximum.Height));
+            form.Size = new Size(
+                Math.Max(form.MinimumSize.Width, Math.Min(preferred.Width, maximum.Width)),
+                Math.Max(form.MinimumSize.Height, Math.Min(preferred.Height, maximum.Height)));
+        }
+
+        /// <summary>
+        /// Scales the Absolute row and column sizes of the form's TableLayoutPanels by the factor the
+        /// form was autoscaled with. .NET's TableLayoutPanel does this itself when its form scales;
+        /// Mono's keeps the designer's sizes, so fixed rows overflow the shrunken form. Call it once,
+        /// after InitializeComponent (ConfigureResponsiveForm calls it).
+        /// </summary>
+        public static void ScaleTableLayouts(Form form, SizeF designAutoScaleDimensions = default)
+        {
+            ArgumentNullException.ThrowIfNull(form);
+            if (Type.GetType("Mono.Runtime") == null || form.AutoScaleMode != AutoScaleMode.Font)
+                return;
+
+            SizeF design = designAutoScaleDimensions.IsEmpty ? DesignAutoScaleDimensions : designAutoScaleDimensions;
+            SizeF current = form.CurrentAutoScaleDimensions;
+            float scaleX = current.Width / design.Width;
+            float scaleY = current.Height / design.Height;
+
+            void ScaleStyles(Control parent)
+            {
+                foreach (Control child in parent.Controls)
+                {
+                    if (child is TableLayoutPanel table)
+                    {
+                        foreach (ColumnStyle column in table.ColumnStyles)
+                            if (column.SizeType == SizeType.Absolute)
+                                column.Width = (float)Math.Round(column.Width * scaleX);
+                        foreach (RowStyle row in table.RowStyles)
+                            if (row.SizeType == SizeType.Absolute)
+                                row.Height = (float)Math.Round(row.Height * scaleY);
+                    }
+                    ScaleStyles(child);
+                }
+            }
+
+            form.SuspendLayout();
+            ScaleStyles(form);
+            form.ResumeLayout(true);
+        }
+
+        /// <summary>
+        /// Lets the preview card shrink with its layout: the card keeps its designer size as the
+        /// largest and its aspect ratio, fills the layout's width, and never goes below the given
+        /// minimum (logical pixels, scaled to the current DPI).
+        /// </summary>
+        public static void ConfigurePreviewCard(
+            Form form,
+            TableLayoutPanel layout,
+            Control card,
+            int minimumWidth,
+            int minimumHeight)
+        {
+            ArgumentNullException.ThrowIfNull(form);
+            ArgumentNullException.ThrowIfNull(layout);
+            ArgumentNullException.ThrowIfNull(card);
+
+            Size largest = card.Size;
+            card.MinimumSize = UiScaling.ScaleSize(form, minimumWidth, minimumHeight);
+
+            void FitCard()
+            {
+                int available = layout.ClientSize.Width - layout.Padding.Horizontal - card.Margin.Horizontal;
+                int width = Math.Max(card.MinimumSize.Width, Math.Min(largest.Width, available));
+                int height = Math.Max(
+                    card.MinimumSize.Height,
+                    (int)Math.Round(width * (double)largest.Height / Math.Max(1, largest.Width)));
+                // Setting the same size again raises no Resize, so an auto-sized layout settles.
+                card.Size = new Size(width, height);
+            }
+
+            layout.Resize += (_, _) => FitCard();
+            FitCard();
+        }
+    }
+}

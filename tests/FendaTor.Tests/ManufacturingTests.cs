@@ -1,0 +1,136 @@
+using System.Runtime.CompilerServices;
+using BraleTia.Forms;
+using FendaTor.Cam.Manufacturing;
+using FendaTor.Cam.Tools;
+using FendaTor.Core;
+using FendaTor.Core.Settings;
+using Xunit;
+
+namespace FendaTor.Tests;
+
+/// <summary>
+/// G-code export through the manufacturing screen, on the test board with contours and drills
+/// computed by the program's own calls. stubs/notepad.exe stands in for Notepad.
+/// </summary>
+[Collection("AppData")]
+public class ManufacturingTests
+{
+    private static readonly string Board =
+        Path.Combine(AppContext.BaseDirectory, "TestData", "Import", "demo.kicad_pcb");
+
+    [Fact]
+    public void TwoOperationsGiveOneProgramNamedByTheTemplate()
+    {
+        string export = Prepare();
+        TestSupport.RunSta(() =>
+        {
+            ApexClass apex = LoadBoard(export, CalcContoursForm.LayerSelection.Top);
+            using var form = Open(apex);
+            Select<ComboBox>(form, "cmbWorldOrigin").SelectedIndex = 4; // Workpiece Center
+            Assert.Equal((apex.Model.MinX + apex.Model.MaxX) / 2, apex.WorldOriginX, 6);
+            AddOperation(form, "Contouring");
+            AddOperation(form, "Drilling");
+            Select<Button>(form, "btnGenerate").PerformClick();
+
+            string file = Assert.Single(Directory.GetFiles(export));
+            Assert.Equal("Top-Contouring+Top-Drilling.nc", Path.GetFileName(file));
+            string text = File.ReadAllText(file);
+            Assert.StartsWith("( FendaTor - CNC Program )", text);
+            int contour = text.IndexOf("(----- Contouring Top -----)");
+            int drill = text.IndexOf("(----- Drilling Top -----)");
+            Assert.True(contour > 0 && drill > contour, text);
+            Assert.Contains("G1 ", text.Substring(contour, drill - contour));
+            Assert.Contains("T9999\nM6", text.Substring(contour));
+            Assert.EndsWith("M30", text.TrimEnd());
+        });
+    }
+
+    [Fact]
+    public void BasicLimitsSkipBottomLayerContours()
+    {
+        string export = Prepare();
+        TestSupport.RunSta(() =>
+        {
+            ApexClass apex = LoadBoard(export, CalcContoursForm.LayerSelection.Bottom);
+            Assert.False(apex.Limits.AllowBottomLayer);
+            using var form = Open(apex);
+            AddOperation(form, "Contouring");
+            Select<Button>(form, "btnGenerate").PerformClick();
+
+            string text = File.ReadAllText(Assert.Single(Directory.GetFiles(export)));
+            Assert.Contains("( Basic restriction: bottom layer contours skipped )", text);
+            Assert.DoesNotContain("\nG1 ", text);
+        });
+    }
+
+    [Fact]
+    public void EmptySequenceIsRefused()
+    {
+        string export = Prepare();
+        TestSupport.RunSta(() =>
+        {
+            using var form = Open(LoadBoard(export, CalcContoursForm.LayerSelection.Top));
+            var grid = Select<DataGridView>(form, "dgvValidation");
+            Assert.Equal("FAIL", grid.Rows[0].Cells[0].Value);
+            Assert.Equal("No operations selected for manufacturing.", grid.Rows[0].Cells[1].Value);
+            Assert.False(Select<Button>(form, "btnGenerate").Enabled);
+            Select<Button>(form, "btnGenerate").PerformClick();
+            Assert.Empty(Directory.GetFiles(export));
+        });
+    }
+
+    /// <summary>Temporary AppData, an empty export folder, and the Notepad stand-in on PATH.</summary>
+    private static string Prepare([CallerFilePath] string source = "")
+    {
+        string export = Path.Combine(TestSupport.UseTemporaryAppData(), "export");
+        Directory.CreateDirectory(export);
+        string stubs = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(source)!, "..", "..", "stubs"));
+        string path = Environment.GetEnvironmentVariable("PATH") ?? "";
+        if (!path.StartsWith(stubs + Path.PathSeparator))
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + path);
+        return export;
+    }
+
+    /// <summary>
+    /// Imports the board, then computes contours as CalcContoursForm does and one drill operation
+    /// as DrillSetupForm does when no library drill matches (the default drill).
+    /// </summary>
+    private static ApexClass LoadBoard(string export, CalcContoursForm.LayerSelection layer)
+    {
+        var apex = new ApexClass();
+        apex.ProgramSettings.DefaultGcodeExportFolder = export;
+        apex.ProgramSettings.GCodeFilenameTemplate = "{Layer}{Delimiter}{JobType}";
+        apex.ProgramSettings.GCodeFilenameDelimiter = "-";
+        apex.LoadKicad(Board);
+        apex.RecomputeWorldOrigin();
+
+        var vbit = new Tool { ToolId = 1, ToolName = "VBIT", Type = ToolType.Conical, MillDiameter = 3.175, TipSize = 0.2, Angle = 30, CncRpm = 12000 };
+        apex.CalculateContourToolpaths(vbit, ContourRangeMode.FixedPassCount, 0, 50, layer, CutSide.Outside, 0);
+        apex.DrillOperations.Add(new ManufacturingOperation
+        {
+            JobType = JobType.Drilling,
+            Layer = BoardLayer.Top,
+            Tool = apex.GetOrCreateDefaultDrillTool(),
+            DrillRegions = apex.DrillRegions,
+        });
+        return apex;
+    }
+
+    private static ManufacturingForm Open(ApexClass apex)
+    {
+        var form = new ManufacturingForm(apex);
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    private static void AddOperation(Form form, string prefix)
+    {
+        var list = Select<ListBox>(form, "lstAvailable");
+        list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(item => item.StartsWith(prefix));
+        Select<Button>(form, "btnAdd").PerformClick();
+    }
+
+    private static T Select<T>(Form form, string name) where T : Control =>
+        (T)form.Controls.Find(name, true).Single();
+}
