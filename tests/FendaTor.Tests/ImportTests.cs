@@ -88,7 +88,9 @@ public class ImportTests
         // Plated hits give the flashed pads their drill; the NPTH file gives mechanical holes.
         Assert.Equal(1.0, apex.Model.Pads.First(p => p.X == 106 && p.Y == -115).Drill);
         Assert.Equal(new[] { 3.2 }, apex.Model.MechanicalDrillHoles.Select(h => h.Diameter));
-        Assert.Equal(new[] { 0.4, 0.8, 1.0, 3.2 }, apex.DrillRegions.Select(r => r.NominalDiameter));
+        // Each hole is drilled once, as from the KiCad board: not once per copper pad and again
+        // for its plated hit.
+        Assert.Equal(new[] { "0.4x1", "0.8x2", "1x2", "3.2x1" }, apex.DrillRegions.Select(r => $"{r.NominalDiameter}x{r.Holes.Count}"));
         Assert.Equal(6, apex.DrillRegions.SelectMany(r => r.Holes).Select(h => (h.X, h.Y)).Distinct().Count());
 
         Assert.True(IsCopper(apex.CopperSurfaces.Top, 115, -115));

@@ -20,18 +20,38 @@ internal static class TestSupport
         }
     }
 
+    private static readonly System.Collections.Concurrent.BlockingCollection<Action> StaQueue = StartStaThread();
+
+    /// <summary>
+    /// Runs the body on the one STA thread that every test shares: Mono's Windows Forms posts
+    /// async continuations to the first UI thread, so a second one would never see them.
+    /// </summary>
     public static void RunSta(Action body)
     {
         Exception? failure = null;
-        var thread = new Thread(() =>
+        using var done = new ManualResetEventSlim();
+        StaQueue.Add(() =>
         {
             try { body(); }
             catch (Exception ex) { failure = ex; }
+            finally { done.Set(); }
         });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        thread.Join();
+        done.Wait();
         if (failure != null)
             throw new Xunit.Sdk.XunitException("STA body failed: " + failure);
+    }
+
+    private static System.Collections.Concurrent.BlockingCollection<Action> StartStaThread()
+    {
+        var queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+        var thread = new Thread(() =>
+        {
+            foreach (Action action in queue.GetConsumingEnumerable())
+                action();
+        })
+        { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        return queue;
     }
 }

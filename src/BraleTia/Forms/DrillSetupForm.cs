@@ -65,6 +65,7 @@ namespace BraleTia.Forms
         public DrillSetupForm(ApexClass apex, BoardViewControl boardView)
         {
             InitializeComponent();
+            FendaTor.Forms.FormHelpers.FormDisplayHelper.CompleteAutoScaling(this);
 
             _apex = apex;
             _boardView = boardView;

@@ -27,6 +27,7 @@ namespace BraleTia.Forms
         public EdgeMillingForm(ApexClass apex, BoardViewControl boardView)
         {
             InitializeComponent();
+            FendaTor.Forms.FormHelpers.FormDisplayHelper.CompleteAutoScaling(this);
 
             _apex = apex;
             _boardView = boardView;

@@ -37,7 +37,7 @@ namespace BraleTia.Forms
                 this,
                 new Size(1100, 700),
                 new Size(900, 560),
-                0.92);
+                0.92, new SizeF(8F, 20F));
         }
 
         private void ManufacturingForm_Load(object? sender, EventArgs e)

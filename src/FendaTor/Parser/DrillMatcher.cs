@@ -6,7 +6,8 @@ namespace FendaTor.Parser
 {
     /// <summary>
     /// Assigns plated drill diameters to pads whose centres lie within MatchEpsilonMm of a pending
-    /// hit.
+    /// hit. Matched hits are consumed (removed from PendingPthDrillHits), so a hole is drilled
+    /// through its pads only; hits without a pad stay pending and are drilled as they are.
     /// </summary>
     public static class DrillMatcher
     {
@@ -29,7 +30,7 @@ namespace FendaTor.Parser
             int appliedToPads = 0;
             int unmatchedHoles = 0;
 
-            foreach (var hole in result.PendingPthDrillHits)
+            foreach (var hole in result.PendingPthDrillHits.ToList())
             {
                 int matchesThisHole = 0;
 
@@ -47,7 +48,10 @@ namespace FendaTor.Parser
                 }
 
                 if (matchesThisHole > 0)
+                {
                     matchedHoles++;
+                    result.PendingPthDrillHits.Remove(hole);
+                }
                 else
                     unmatchedHoles++;
             }

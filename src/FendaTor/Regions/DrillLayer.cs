@@ -44,7 +44,8 @@ namespace FendaTor.Regions
     {
         /// <summary>
         /// Collects every hole with a positive diameter from pads, vias, imported plated holes and
-        /// mechanical holes. Holes that share a position are kept as duplicates.
+        /// mechanical holes. Pads that share a centre and a drill (a Gerber hole's front and back
+        /// pads) give one hole; other holes that share a position are kept as duplicates.
         /// </summary>
         public static List<DrillRegion> BuildByExactDiameter(BoardViewModel model)
         {
@@ -52,10 +53,11 @@ namespace FendaTor.Regions
                 throw new ArgumentNullException(nameof(model));
 
             var holes = new List<DrillHole>();
+            var padHoles = new HashSet<(double X, double Y, double Drill)>();
 
             foreach (var p in model.Pads)
             {
-                if (p.Drill <= 0.0)
+                if (p.Drill <= 0.0 || !padHoles.Add((p.X, p.Y, p.Drill)))
                     continue;
 
                 holes.Add(new DrillHole(p.X, p.Y, p.Drill, "Pad"));

@@ -29,7 +29,7 @@ namespace FendaTor.Forms.FormHelpers
         {
             ArgumentNullException.ThrowIfNull(form);
 
-            ScaleTableLayouts(form, designAutoScaleDimensions);
+            CompleteAutoScaling(form, designAutoScaleDimensions);
 
             // The form has no handle yet; the screen under the cursor is the one the owner was
             // clicked on.
@@ -51,41 +51,51 @@ namespace FendaTor.Forms.FormHelpers
         }
 
         /// <summary>
-        /// Scales the Absolute row and column sizes of the form's TableLayoutPanels by the factor the
-        /// form was autoscaled with. .NET's TableLayoutPanel does this itself when its form scales;
-        /// Mono's keeps the designer's sizes, so fixed rows overflow the shrunken form. Call it once,
-        /// after InitializeComponent (ConfigureResponsiveForm calls it).
+        /// Scales what Mono's autoscaling leaves at the designer's size: the Absolute rows and
+        /// columns of TableLayoutPanels and every control's Padding, Margin, MinimumSize and
+        /// MaximumSize (.NET scales these with the form; Mono scales only locations and sizes, so
+        /// fixed rows and minimum sizes overflow the shrunken form). Call it once, after
+        /// InitializeComponent; ConfigureResponsiveForm calls it.
         /// </summary>
-        public static void ScaleTableLayouts(Form form, SizeF designAutoScaleDimensions = default)
+        public static void CompleteAutoScaling(Form form, SizeF designAutoScaleDimensions = default)
         {
             ArgumentNullException.ThrowIfNull(form);
             if (Type.GetType("Mono.Runtime") == null || form.AutoScaleMode != AutoScaleMode.Font)
                 return;
 
             SizeF design = designAutoScaleDimensions.IsEmpty ? DesignAutoScaleDimensions : designAutoScaleDimensions;
-            SizeF current = form.CurrentAutoScaleDimensions;
-            float scaleX = current.Width / design.Width;
-            float scaleY = current.Height / design.Height;
+            float scaleX = form.CurrentAutoScaleDimensions.Width / design.Width;
+            float scaleY = form.CurrentAutoScaleDimensions.Height / design.Height;
+            int X(float value) => (int)Math.Round(value * scaleX);
+            int Y(float value) => (int)Math.Round(value * scaleY);
+            Padding ScalePadding(Padding p) => new Padding(X(p.Left), Y(p.Top), X(p.Right), Y(p.Bottom));
 
-            void ScaleStyles(Control parent)
+            void Scale(Control control)
             {
-                foreach (Control child in parent.Controls)
+                if (control is TableLayoutPanel table)
                 {
-                    if (child is TableLayoutPanel table)
-                    {
-                        foreach (ColumnStyle column in table.ColumnStyles)
-                            if (column.SizeType == SizeType.Absolute)
-                                column.Width = (float)Math.Round(column.Width * scaleX);
-                        foreach (RowStyle row in table.RowStyles)
-                            if (row.SizeType == SizeType.Absolute)
-                                row.Height = (float)Math.Round(row.Height * scaleY);
-                    }
-                    ScaleStyles(child);
+                    foreach (ColumnStyle column in table.ColumnStyles)
+                        if (column.SizeType == SizeType.Absolute)
+                            column.Width = X(column.Width);
+                    foreach (RowStyle row in table.RowStyles)
+                        if (row.SizeType == SizeType.Absolute)
+                            row.Height = Y(row.Height);
                 }
+                control.Padding = ScalePadding(control.Padding);
+                control.Margin = ScalePadding(control.Margin);
+                control.MaximumSize = new Size(X(control.MaximumSize.Width), Y(control.MaximumSize.Height));
+                Size minimum = control.MinimumSize, size = control.Size;
+                control.MinimumSize = new Size(X(minimum.Width), Y(minimum.Height));
+                // Mono scaled the size but held it at the unscaled minimum: such a side takes the new one.
+                control.Size = new Size(
+                    size.Width == minimum.Width ? control.MinimumSize.Width : size.Width,
+                    size.Height == minimum.Height ? control.MinimumSize.Height : size.Height);
+                foreach (Control child in control.Controls)
+                    Scale(child);
             }
 
             form.SuspendLayout();
-            ScaleStyles(form);
+            Scale(form);
             form.ResumeLayout(true);
         }
 
