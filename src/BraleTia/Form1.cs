@@ -36,6 +36,12 @@ namespace BraleTia
                 AddWarning(warning);
             _apex.ActivePostProcessorProfile = profiles.ResolveOrDefault(_apex.PostProcessorProfiles, _apex.ProgramSettings.ActivePostProcessorId);
 
+            // Until the user has a tool library of their own, it starts from the one shipped beside
+            // the program; the CAM screens read their tools from it.
+            string shippedTools = Path.Combine(AppContext.BaseDirectory, Path.GetFileName(AppCore.ToolLibraryFile));
+            if (!File.Exists(AppCore.ToolLibraryFile) && File.Exists(shippedTools))
+                File.Copy(shippedTools, AppCore.ToolLibraryFile);
+
             _apex.InitializeLicense();
             AddWarning(_apex.ValidateClockMonotonicity());
 

@@ -18,6 +18,7 @@ public class StartTests
             Application.DoEvents();
             Assert.Equal(AppCore.ProgramName, form.Text);
             Assert.True(form.Visible);
+            Assert.NotEmpty(FendaTor.Cam.Tools.ToolLibraryService.Load().Tools);
             form.Close();
         });
     }
