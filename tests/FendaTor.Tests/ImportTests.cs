@@ -56,6 +56,8 @@ public class ImportTests
         Assert.Equal(new[] { "FendaTor demo", "J1", "R1", "R2" }, front.OfType<SilkscreenText>().Select(t => t.Text));
         var r1 = front.OfType<SilkscreenText>().Single(t => t.Text == "R1");
         Assert.Equal((123.35, -114.0, 90.0), (Math.Round(r1.X, 3), Math.Round(r1.Y, 3), r1.RotationDeg));
+        // "J1" (1 mm, centred on x 106) is drawn as two letters reaching ~0.4 mm right of it, not run together.
+        Assert.InRange(apex.SilkscreenSurfaces.Top.SelectMany(s => s.Outline).Where(p => p.Y > -113.4 && p.Y < -112 && Math.Abs(p.X - 106) < 2).Max(p => p.X), 106.2, 106.7);
         Assert.Equal(7, front.OfType<SilkscreenLine>().Count());
         Assert.Single(front.OfType<SilkscreenArc>(), a => Math.Abs(a.Radius - 2) < 1e-3 && Math.Abs(Math.Abs(a.SweepAngleDeg) - 90) < 0.01);
         Assert.Single(front.OfType<SilkscreenCircle>(), c => Math.Abs(c.Radius - 2.5) < 1e-9);

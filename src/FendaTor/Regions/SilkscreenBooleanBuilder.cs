@@ -192,9 +192,12 @@ public static class SilkscreenBooleanBuilder
             text.Text,
             FontFamily.GenericSansSerif,
             (int)style,
-            (float)text.SizeY,
+            (float)text.SizeY * 100f,
             PointF.Empty,
             format);
+        // Mono's libgdiplus rounds glyph advances to whole path units, which at a 1 mm em runs the
+        // letters together; the string is laid out at 100 times the size and scaled back.
+        using (var unscale = new Matrix(0.01f, 0f, 0f, 0.01f, 0f, 0f)) path.Transform(unscale);
         // Glyph curves are flattened to line segments at a 0.03 flatness before points are read,
         // so every path point is a polygon vertex.
         path.Flatten(null, 0.03f);

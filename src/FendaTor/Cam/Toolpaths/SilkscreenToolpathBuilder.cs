@@ -495,9 +495,12 @@ namespace FendaTor.Cam.Toolpaths
                 text.Text,
                 System.Drawing.FontFamily.GenericSansSerif,
                 (int)style,
-                (float)text.SizeY,
+                (float)text.SizeY * 100f,
                 System.Drawing.PointF.Empty,
                 format);
+            // Mono's libgdiplus rounds glyph advances to whole path units, which at a 1 mm em runs
+            // the letters together; the string is laid out at 100 times the size and scaled back.
+            using (var unscale = new System.Drawing.Drawing2D.Matrix(0.01f, 0f, 0f, 0.01f, 0f, 0f)) path.Transform(unscale);
             // The flatness tolerance is in path units, which equal the text height units passed to
             // AddString, turning glyph curves into polylines.
             path.Flatten(null, 0.03f);
