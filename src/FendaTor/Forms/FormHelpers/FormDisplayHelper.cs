@@ -70,8 +70,10 @@ namespace FendaTor.Forms.FormHelpers
             int Y(float value) => (int)Math.Round(value * scaleY);
             Padding ScalePadding(Padding p) => new Padding(X(p.Left), Y(p.Top), X(p.Right), Y(p.Bottom));
 
+            // Each control is laid out again after its children, so auto-sized parents fit them.
             void Scale(Control control)
             {
+                control.SuspendLayout();
                 if (control is TableLayoutPanel table)
                 {
                     foreach (ColumnStyle column in table.ColumnStyles)
@@ -92,11 +94,10 @@ namespace FendaTor.Forms.FormHelpers
                     size.Height == minimum.Height ? control.MinimumSize.Height : size.Height);
                 foreach (Control child in control.Controls)
                     Scale(child);
+                control.ResumeLayout(true);
             }
 
-            form.SuspendLayout();
             Scale(form);
-            form.ResumeLayout(true);
         }
 
         /// <summary>
