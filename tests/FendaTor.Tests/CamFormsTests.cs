@@ -1,3 +1,4 @@
+using static FendaTor.Tests.TestSupport;
 using System.Reflection;
 using BraleTia.Forms;
 using FendaTor.Cam.Tools;
@@ -22,16 +23,16 @@ public class CamFormsTests
     {
         using var form = new CalcContoursForm(view, apex);
         form.Show();
-        Get<ComboBox>(form, "cmbTool").SelectedValue = 1;
-        Get<NumericUpDown>(form, "numOverlap").Value = 85;
+        Find<ComboBox>(form, "cmbTool").SelectedValue = 1;
+        Find<NumericUpDown>(form, "numOverlap").Value = 85;
         Assert.Equal("Invalid settings", Press(form, "btnCalculate"));
         Assert.False(apex.HasContours);
 
-        Get<NumericUpDown>(form, "numOverlap").Value = 40;
+        Find<NumericUpDown>(form, "numOverlap").Value = 40;
         Assert.Null(Press(form, "btnCalculate"));
         Assert.NotNull(apex.TopContourToolpath);
         Assert.NotNull(apex.BottomContourToolpath);
-        Assert.False(Get<Label>(form, "lblRecalculateWarning").Visible);
+        Assert.False(Find<Label>(form, "lblRecalculateWarning").Visible);
     });
 
     [Fact]
@@ -39,8 +40,8 @@ public class CamFormsTests
     {
         using var form = new ClearingForm(apex, view);
         form.Show();
-        Get<RadioButton>(form, "rbSingleTool").Checked = true;
-        Get<ComboBox>(form, "cmbSingleTool").SelectedValue = 2;
+        Find<RadioButton>(form, "rbSingleTool").Checked = true;
+        Find<ComboBox>(form, "cmbSingleTool").SelectedValue = 2;
         Assert.Null(Press(form, "btnCalculate"));
         Assert.NotNull(apex.TopClearingToolpath);
         Assert.NotNull(apex.BottomClearingToolpath);
@@ -67,18 +68,18 @@ public class CamFormsTests
     {
         using var form = new EdgeMillingForm(apex, view);
         form.Show(view.FindForm());
-        Get<ComboBox>(form, "cmbCutTool").SelectedValue = 3;
-        Get<NumericUpDown>(form, "numGapSize").Value = 1;
-        Get<CheckBox>(form, "btnNorth").Checked = true;
-        Get<CheckBox>(form, "btnSouth").Checked = true;
-        Get<CheckBox>(form, "btnEast").Checked = false;
-        Get<CheckBox>(form, "btnWest").Checked = false;
+        Find<ComboBox>(form, "cmbCutTool").SelectedValue = 3;
+        Find<NumericUpDown>(form, "numGapSize").Value = 1;
+        Find<CheckBox>(form, "btnNorth").Checked = true;
+        Find<CheckBox>(form, "btnSouth").Checked = true;
+        Find<CheckBox>(form, "btnEast").Checked = false;
+        Find<CheckBox>(form, "btnWest").Checked = false;
         Assert.Null(Press(form, "btnPreview"));
         Assert.Equal(2, apex.OuterEdgeCut.Gaps.Count);
         Assert.True(view.ShowEdgeCutPreview);
 
         // A click on the middle of the board's right edge adds a gap there: 1 mm plus the 2 mm tool.
-        Get<CheckBox>(form, "btnDrawGaps").Checked = true;
+        Find<CheckBox>(form, "btnDrawGaps").Checked = true;
         double right = apex.BoardOutline.Outline.Max(p => p.X);
         double middle = (apex.BoardOutline.Outline.Min(p => p.Y) + apex.BoardOutline.Outline.Max(p => p.Y)) / 2;
         ClickAt(view, apex, right, middle);
@@ -95,16 +96,16 @@ public class CamFormsTests
     {
         using var form = new AlignmentPinsForm(apex, view);
         form.Show(view.FindForm());
-        Get<CheckBox>(form, "cb2Pins").Checked = true;
+        Find<CheckBox>(form, "cb2Pins").Checked = true;
         double centerX = (apex.Model.MinX + apex.Model.MaxX) / 2.0;
         double centerY = (apex.Model.MinY + apex.Model.MaxY) / 2.0;
         ClickAt(view, apex, centerX + 4, apex.Model.MaxY + 5);
 
-        Assert.Equal(-1, Get<ComboBox>(form, "cmbCutTool").SelectedIndex);
+        Assert.Equal(-1, Find<ComboBox>(form, "cmbCutTool").SelectedIndex);
         Assert.Equal("Tool required", Press(form, "btnCalculate"));
         Assert.Null(apex.AlignmentPins);
 
-        Get<ComboBox>(form, "cmbCutTool").SelectedValue = 4;
+        Find<ComboBox>(form, "cmbCutTool").SelectedValue = 4;
         Assert.Null(Press(form, "btnCalculate"));
         var pins = apex.AlignmentPins.PinsWorld;
         Assert.Equal(2, pins.Count);
@@ -127,8 +128,8 @@ public class CamFormsTests
         using var form = new CalcContoursForm(view, apex);
         form.Show();
         Assert.False(apex.HasBoardOutline);
-        Assert.False(Get<RadioButton>(form, "rbUntilBoardBoundary").Enabled);
-        Assert.Equal("Board boundary unavailable: no valid board outline.", Get<Label>(form, "lblBoundaryAvailability").Text);
+        Assert.False(Find<RadioButton>(form, "rbUntilBoardBoundary").Enabled);
+        Assert.Equal("Board boundary unavailable: no valid board outline.", Find<Label>(form, "lblBoundaryAvailability").Text);
     });
 
     private static void WithBoard(string board, Action<ApexClass, BoardViewControl> body)
@@ -159,28 +160,9 @@ public class CamFormsTests
         });
     }
 
-    private static T Get<T>(Control form, string name) where T : Control
-        => (T)form.Controls.Find(name, true).Single();
-
     /// <summary>Presses a button; a message box it opens is closed, and its caption returned.</summary>
-    private static string? Press(Form form, string button)
-    {
-        string? caption = null;
-        using var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (_, _) =>
-        {
-            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (open.GetType().Name != "MessageBoxForm") continue;
-                caption = open.Text;
-                timer.Stop();
-                open.Close();
-            }
-        };
-        timer.Start();
-        Get<Button>(form, button).PerformClick();
-        return caption;
-    }
+    private static string? Press(Form form, string button) =>
+        ClickClosingDialogs(Find<Button>(form, button)).FirstOrDefault();
 
     /// <summary>A left click on the board view at a world position, through the view's own handler.</summary>
     private static void ClickAt(BoardViewControl view, ApexClass apex, double x, double y)

@@ -1,3 +1,4 @@
+using static FendaTor.Tests.TestSupport;
 using BraleTia.Forms;
 using FendaTor.Cam.Gcode;
 using FendaTor.Cam.Gcode.PostProcessors;
@@ -35,27 +36,6 @@ public class LaserFormsTests
             view.BoardReloadOnImport();
         }
         return apex;
-    }
-
-    private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
-
-    // Closes the message boxes a click opens and returns their captions.
-    private static List<string> ClickClosingDialogs(Button button)
-    {
-        var captions = new List<string>();
-        using var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (_, _) =>
-        {
-            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-            {
-                captions.Add(dialog.Text);
-                dialog.Close();
-            }
-        };
-        timer.Start();
-        button.PerformClick();
-        timer.Stop();
-        return captions;
     }
 
     private static void SaveConicalTool()

@@ -1,3 +1,4 @@
+using static FendaTor.Tests.TestSupport;
 using System.Runtime.CompilerServices;
 using BraleTia.Forms;
 using FendaTor.Cam.Manufacturing;
@@ -26,11 +27,11 @@ public class ManufacturingTests
         {
             ApexClass apex = LoadBoard(export, CalcContoursForm.LayerSelection.Top);
             using var form = Open(apex);
-            Select<ComboBox>(form, "cmbWorldOrigin").SelectedIndex = 4; // Workpiece Center
+            Find<ComboBox>(form, "cmbWorldOrigin").SelectedIndex = 4; // Workpiece Center
             Assert.Equal((apex.Model.MinX + apex.Model.MaxX) / 2, apex.WorldOriginX, 6);
             AddOperation(form, "Contouring");
             AddOperation(form, "Drilling");
-            Select<Button>(form, "btnGenerate").PerformClick();
+            Find<Button>(form, "btnGenerate").PerformClick();
 
             string file = Assert.Single(Directory.GetFiles(export));
             Assert.Equal("Top-Contouring+Top-Drilling.nc", Path.GetFileName(file));
@@ -55,7 +56,7 @@ public class ManufacturingTests
             Assert.False(apex.Limits.AllowBottomLayer);
             using var form = Open(apex);
             AddOperation(form, "Contouring");
-            Select<Button>(form, "btnGenerate").PerformClick();
+            Find<Button>(form, "btnGenerate").PerformClick();
 
             string text = File.ReadAllText(Assert.Single(Directory.GetFiles(export)));
             Assert.Contains("( Basic restriction: bottom layer contours skipped )", text);
@@ -70,11 +71,11 @@ public class ManufacturingTests
         TestSupport.RunSta(() =>
         {
             using var form = Open(LoadBoard(export, CalcContoursForm.LayerSelection.Top));
-            var grid = Select<DataGridView>(form, "dgvValidation");
+            var grid = Find<DataGridView>(form, "dgvValidation");
             Assert.Equal("FAIL", grid.Rows[0].Cells[0].Value);
             Assert.Equal("No operations selected for manufacturing.", grid.Rows[0].Cells[1].Value);
-            Assert.False(Select<Button>(form, "btnGenerate").Enabled);
-            Select<Button>(form, "btnGenerate").PerformClick();
+            Assert.False(Find<Button>(form, "btnGenerate").Enabled);
+            Find<Button>(form, "btnGenerate").PerformClick();
             Assert.Empty(Directory.GetFiles(export));
         });
     }
@@ -126,11 +127,8 @@ public class ManufacturingTests
 
     private static void AddOperation(Form form, string prefix)
     {
-        var list = Select<ListBox>(form, "lstAvailable");
+        var list = Find<ListBox>(form, "lstAvailable");
         list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(item => item.StartsWith(prefix));
-        Select<Button>(form, "btnAdd").PerformClick();
+        Find<Button>(form, "btnAdd").PerformClick();
     }
-
-    private static T Select<T>(Form form, string name) where T : Control =>
-        (T)form.Controls.Find(name, true).Single();
 }

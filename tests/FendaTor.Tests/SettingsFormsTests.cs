@@ -1,3 +1,4 @@
+using static FendaTor.Tests.TestSupport;
 using BraleTia.Forms;
 using FendaTor.Cam.Gcode.PostProcessors;
 using FendaTor.Core;
@@ -22,8 +23,6 @@ public class SettingsFormsTests
         return apex;
     }
 
-    private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
-
     // Brings the button's tab to the front, presses it, closes the message boxes it opens and
     // returns their captions.
     private static List<string> Press(Form form, string buttonName)
@@ -33,20 +32,7 @@ public class SettingsFormsTests
             if (c is TabPage page)
                 ((TabControl)page.Parent).SelectedTab = page;
         Application.DoEvents();
-        var captions = new List<string>();
-        using var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (_, _) =>
-        {
-            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-            {
-                captions.Add(dialog.Text);
-                dialog.Close();
-            }
-        };
-        timer.Start();
-        button.PerformClick();
-        timer.Stop();
-        return captions;
+        return ClickClosingDialogs(button);
     }
 
     private static void WithForm<T>(Func<ApexClass, T> create, Action<ApexClass, T> body) where T : Form

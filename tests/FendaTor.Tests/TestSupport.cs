@@ -54,4 +54,26 @@ internal static class TestSupport
         thread.Start();
         return queue;
     }
+
+    public static T Find<T>(Control root, string name) where T : Control =>
+        (T)root.Controls.Find(name, true).Single();
+
+    /// <summary>Presses the button, closes the message boxes it opens and returns their captions.</summary>
+    public static List<string> ClickClosingDialogs(Button button)
+    {
+        var captions = new List<string>();
+        using var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (_, _) =>
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            {
+                captions.Add(dialog.Text);
+                dialog.Close();
+            }
+        };
+        timer.Start();
+        button.PerformClick();
+        timer.Stop();
+        return captions;
+    }
 }
