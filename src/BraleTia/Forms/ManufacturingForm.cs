@@ -54,6 +54,13 @@ namespace BraleTia.Forms
             // The helper offers the pins that exist and selects the preferred one from the program
             // settings, falling back to Lower Left.
             _apex.WorldOrigin = _helper.PopulateAndSelectWorldOrigin(_apex);
+            // Mono draws a list item only when its whole line fits the item height
+            // (StringFormatFlags.LineLimit); the fallback font of the pins' ⦿ makes their line
+            // taller than the font's, so they came out blank. The tallest item sets the height.
+            if (Type.GetType("Mono.Runtime") != null)
+                using (var g = cmbWorldOrigin.CreateGraphics())
+                    cmbWorldOrigin.ItemHeight = Math.Max(cmbWorldOrigin.ItemHeight, cmbWorldOrigin.Items.Cast<string>()
+                        .Max(item => (int)Math.Ceiling(g.MeasureString(item, cmbWorldOrigin.Font).Height)));
             _apex.RecomputeWorldOrigin();
 
             RefreshSequence(-1);
