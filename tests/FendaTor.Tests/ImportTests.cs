@@ -73,16 +73,8 @@ public class ImportTests
         TestSupport.UseTemporaryAppData();
         var apex = new ApexClass();
         apex.SetImportContext(ImportFormat.Gerber);
-        apex.LoadGerbers(new GerberImportRequest
-        {
-            FrontBraleTia = Path.Combine(Dir, "demo-F_Cu.gbr"),
-            BackBraleTia = Path.Combine(Dir, "demo-B_Cu.gbr"),
-            EdgeCutPath = Path.Combine(Dir, "demo-Edge_Cuts.gbr"),
-            FrontSilkscreenPath = Path.Combine(Dir, "demo-F_Silkscreen.gbr"),
-            BackSilkscreenPath = Path.Combine(Dir, "demo-B_Silkscreen.gbr"),
-            ExcellonPthDrillPath = Path.Combine(Dir, "demo-PTH.drl"),
-            ExcellonNpthDrillPath = Path.Combine(Dir, "demo-NPTH.drl"),
-        });
+        // The layers as the main window assigns the chosen files, with the Excellon files beside them.
+        apex.LoadGerbers(BraleTia.Form1.CreateGerberRequest(Directory.GetFiles(Dir, "*.gbr"), autoMatchExcellon: true));
 
         Assert.Equal(50, apex.BoardWidth, 3);
         Assert.Equal(30, apex.BoardHeight, 3);

@@ -32,8 +32,8 @@ public class ServerStandInTests
                 form.Show();
                 Application.DoEvents();
 
-                var button = Field<Button>(form, "btnRequestTrial");
-                var messages = Field<Label>(form, "lblMessages");
+                var button = TestSupport.Field<Button>(form, "btnRequestTrial");
+                var messages = TestSupport.Field<Label>(form, "lblMessages");
                 messages.Text = "";
                 button.PerformClick();
                 PumpUntil(() => button.Enabled && messages.Text.Length > 0);
@@ -81,7 +81,7 @@ public class ServerStandInTests
         {
             using var form = new BraleTia.Form1();
             form.Show();
-            var body = Field<FlowLayoutPanel>(form, "flpNewsBody");
+            var body = TestSupport.Field<FlowLayoutPanel>(form, "flpNewsBody");
             PumpUntil(() => body.Controls.Count > 0, 3000);
             texts.AddRange(body.Controls.Cast<Control>().SelectMany(Texts));
             form.Close();
@@ -91,9 +91,6 @@ public class ServerStandInTests
 
     private static IEnumerable<string> Texts(Control control) =>
         new[] { control.Text }.Concat(control.Controls.Cast<Control>().SelectMany(Texts));
-
-    private static T Field<T>(object owner, string name) =>
-        (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)!.GetValue(owner)!;
 
     private static void PumpUntil(Func<bool> done, int timeoutMs = 30000)
     {

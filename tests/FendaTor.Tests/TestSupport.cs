@@ -76,4 +76,8 @@ internal static class TestSupport
         timer.Stop();
         return captions;
     }
+
+    /// <summary>A form's own control field, for controls the designer gives no Name.</summary>
+    public static T Field<T>(object owner, string name) =>
+        (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.GetValue(owner)!;
 }
