@@ -92,6 +92,12 @@ namespace FendaTor.Forms.FormHelpers
                 control.Size = new Size(
                     size.Width == minimum.Width ? control.MinimumSize.Width : size.Width,
                     size.Height == minimum.Height ? control.MinimumSize.Height : size.Height);
+                // Mono draws a Button's text in its client area less Padding and 4 px a side, and
+                // drops a line that doesn't fit whole, so a shrunken button shows no text: such a
+                // button grows just enough.
+                if (control is Button button && !button.AutoSize && button.Text.Length > 0)
+                    button.Height = Math.Max(button.Height, TextRenderer.MeasureText(button.Text, button.Font).Height
+                        + 8 + button.Padding.Vertical + button.Height - button.ClientSize.Height);
                 foreach (Control child in control.Controls)
                     Scale(child);
                 control.ResumeLayout(true);
