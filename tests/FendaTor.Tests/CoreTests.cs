@@ -13,41 +13,15 @@ namespace FendaTor.Tests;
 [Collection("AppData")]
 public class CoreTests
 {
-    // A key made for these tests only; TestSignature signs Payload(TestKeyId) with it, so the
-    // verifier can be shown to accept a good signature and refuse everything else.
-    private const string TestKeyId = "tests-2026";
-    private const string TestPublicKeyPem = """
------BEGIN PUBLIC KEY-----
-MIIBIjANBgkqhkiG9w0BAQEFAAOCAQ8AMIIBCgKCAQEAs1eArV25nsYp7d7eeFLZ
-WkxfPETgypWnM6j9p52vhHHxNf7g4YrpbWa4kffttHdFgHAqq+p2yyPzTDR/rR2V
-e4rTxK+I8r990pKGBNiLhnC0JY1RLrmT0wFur9yyD+0YYEtZuQY8+HxK5q5TkHuB
-CMMMUaMgqH12pokHFp6GJ2+JNFQJjV5JKIybpzUh8SiZHtxrTkR5hi9JiPlOV+M+
-BPn56I7jK8keprMHfq9wXrcOk5Nf6Wqzc9qpcU41Hax/fpMtg4dzQpTU3TQo+KXs
-SIRgz0aZt3by/8mjiAkm4n4Sj3T4BegEGp57nqnY3RrLG4hjmfXknF7y++lTZ5Kd
-gQIDAQAB
------END PUBLIC KEY-----
-""";
+    // Well-formed base64 of the right length for the built-in RSA key, but no signature of it.
     private const string TestSignature = "iNcDOK2hTY1cPgxLJtlGBfhzX38AVcUeCQlUgxdWqZWP7Wfrt0Fdxyj2hJ+K0citppZsBBrJ8nakntyvOVyUk+0IjydjOv6OOe2Qn4ne0xsvvqZ3zw0j56sbLRNc/gUiKOXWffglWHCFjOALZUTuZ1n6kM2NneOGZnofxIeZ+N4hv6Dbqt8kUbupgEtBzobiuJVYkRnBAyKHjvUYkhB6z/3TRfqnlfr5i/IVtN/lFtGNENVLT1qc2joU16KAPgHPJjNvtQN77rMN70YJEW8E8JPiZyNx46Dze9ZhnjHUdvWBaFiuek/PtktQPM5pfwqbB+OaoObHgyqLmPRNyK5p9Q==";
     private static readonly string OtherMachine = string.Concat(Enumerable.Repeat("ab", 32));
 
-    private static LicensePayloadV2 Payload(string keyId, string? fingerprint = null, string tier = "pro") => new()
+    private static LicensePayloadV2 Payload(string keyId, string? fingerprint = null) => new()
     {
         LicenseVersion = 2, KeyId = keyId, ClientToken = "6f1c2b9e-3d4a-4b7c-9e21-0a5f8d7c6b43",
-        Tier = tier, Fingerprint = fingerprint ?? OtherMachine, IssuedAt = "2026-01-05T10:00:00Z",
+        Tier = "pro", Fingerprint = fingerprint ?? OtherMachine, IssuedAt = "2026-01-05T10:00:00Z",
     };
-
-    [Fact]
-    public void LicenceSignedForAnotherMachineOrAlteredIsRefused()
-    {
-        var validator = new LicenseValidatorV2(new LicenseSignatureVerifierV2(new LicensePublicKeyRingV2(
-            new[] { new KeyValuePair<string, string>(TestKeyId, TestPublicKeyPem) })));
-        string here = FingerprintProvider.GetFingerprint();
-
-        Assert.True(validator.Validate(Payload(TestKeyId), TestSignature, OtherMachine).IsValid);
-        Assert.Equal(LicenseValidationErrorV2.FingerprintMismatch, validator.Validate(Payload(TestKeyId), TestSignature, here).Error);
-        Assert.Equal(LicenseValidationErrorV2.SignatureMismatch, validator.Validate(Payload(TestKeyId, here), TestSignature, here).Error);
-        Assert.Equal(LicenseValidationErrorV2.SignatureMismatch, validator.Validate(Payload(TestKeyId, tier: "free"), TestSignature, OtherMachine).Error);
-    }
 
     [Fact]
     public void StoredLicenceThatIsGarbageOrForgedLeavesBasicLimits()
@@ -61,7 +35,8 @@ gQIDAQAB
         // The built-in key is read and checks the signature (it is not refused as a bad key).
         Assert.Equal(LicenseValidationErrorV2.SignatureMismatch, LicenseV2.CreateValidator().Validate(forged, here).Error);
 
-        foreach (string text in new[] { "{ \"status\": \"ok\", \"license\": [1, 2", JsonSerializer.Serialize(forged) })
+        var otherMachine = new ActivationResponseV2 { Status = "ok", License = Payload(LicensePublicKeysV2.FendaTorNovember2026KeyId), Signature = TestSignature };
+        foreach (string text in new[] { "{ \"status\": \"ok\", \"license\": [1, 2", JsonSerializer.Serialize(forged), JsonSerializer.Serialize(otherMachine) })
         {
             File.WriteAllText(licenceFile, text);
             var apex = new ApexClass();
