@@ -80,6 +80,36 @@ public class ManufacturingTests
         });
     }
 
+    [Fact]
+    public void SequenceSurvivesReopeningAndSplitsIntoOneFilePerStep()
+    {
+        string export = Prepare();
+        TestSupport.RunSta(() =>
+        {
+            ApexClass apex = LoadBoard(export, CalcContoursForm.LayerSelection.Top);
+            apex.ProgramSettings.WarnBeforeMirroredGCode = false;
+            using (var first = Open(apex))
+            {
+                Find<ComboBox>(first, "cmbWorldOrigin").SelectedIndex = 4; // Workpiece Center
+                AddOperation(first, "Contouring");
+                AddOperation(first, "Drilling");
+                Find<CheckBox>(first, "cbMirrorX").Checked = true;
+                Find<CheckBox>(first, "cbSeparateFiles").Checked = true;
+                Find<Button>(first, "btnClose").PerformClick();
+            }
+
+            using var form = Open(apex);
+            var sequence = Find<ListBox>(form, "lstSequence");
+            Assert.Equal(2, sequence.Items.Count);
+            Assert.StartsWith("1. Contouring", (string)sequence.Items[0]);
+            Assert.EndsWith("[Mirror X]", (string)sequence.Items[1]);
+            Assert.Equal(4, Find<ComboBox>(form, "cmbWorldOrigin").SelectedIndex);
+            Find<Button>(form, "btnGenerate").PerformClick();
+            Assert.Equal(new[] { "1-Top-Contouring.nc", "2-Top-Drilling.nc" },
+                Directory.GetFiles(export).Select(Path.GetFileName).OrderBy(name => name));
+        });
+    }
+
     /// <summary>Temporary AppData, an empty export folder, and the Notepad stand-in on PATH.</summary>
     private static string Prepare([CallerFilePath] string source = "")
     {

@@ -19,6 +19,7 @@ namespace BraleTia.Forms
         private System.Windows.Forms.Label lblWorldOrigin;
         private System.Windows.Forms.ComboBox cmbWorldOrigin;
         private System.Windows.Forms.Label lblPostProcessor;
+        private System.Windows.Forms.CheckBox cbSeparateFiles;
         private System.Windows.Forms.Label lblValidation;
         private System.Windows.Forms.Label lblJobSummary;
         private System.Windows.Forms.DataGridView dgvValidation;
@@ -56,6 +57,7 @@ namespace BraleTia.Forms
             lblWorldOrigin = new System.Windows.Forms.Label();
             cmbWorldOrigin = new System.Windows.Forms.ComboBox();
             lblPostProcessor = new System.Windows.Forms.Label();
+            cbSeparateFiles = new System.Windows.Forms.CheckBox();
             lblValidation = new System.Windows.Forms.Label();
             lblJobSummary = new System.Windows.Forms.Label();
             dgvValidation = new System.Windows.Forms.DataGridView();
@@ -214,6 +216,7 @@ namespace BraleTia.Forms
             flowLayoutOrigin.Controls.Add(lblWorldOrigin);
             flowLayoutOrigin.Controls.Add(cmbWorldOrigin);
             flowLayoutOrigin.Controls.Add(lblPostProcessor);
+            flowLayoutOrigin.Controls.Add(cbSeparateFiles);
             flowLayoutOrigin.Dock = System.Windows.Forms.DockStyle.Fill;
             flowLayoutOrigin.Name = "flowLayoutOrigin";
             flowLayoutOrigin.TabIndex = 6;
@@ -243,6 +246,16 @@ namespace BraleTia.Forms
             lblPostProcessor.Name = "lblPostProcessor";
             lblPostProcessor.TabIndex = 2;
             lblPostProcessor.Text = "Post-processor:";
+            //
+            // cbSeparateFiles
+            //
+            cbSeparateFiles.AutoSize = true;
+            cbSeparateFiles.Margin = new System.Windows.Forms.Padding(30, 9, 3, 3);
+            cbSeparateFiles.Name = "cbSeparateFiles";
+            cbSeparateFiles.TabIndex = 3;
+            cbSeparateFiles.Text = "Separate file per operation";
+            cbSeparateFiles.UseVisualStyleBackColor = true;
+            cbSeparateFiles.CheckedChanged += cbSeparateFiles_CheckedChanged;
             //
             // lblValidation
             //

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using FendaTor.Cam.Gcode;
 using FendaTor.Cam.Manufacturing;
 using FendaTor.Core;
+using FendaTor.Core.Session;
 using FendaTor.Forms.FormHelpers;
 
 namespace BraleTia.Forms
@@ -21,6 +22,7 @@ namespace BraleTia.Forms
         private readonly ManufacturingValidator _validator = new();
         private readonly ManufacturingFormHelper _helper;
         private bool _isRefreshing;
+        private bool _isLoadingSession;
 
         public ManufacturingForm(ApexClass apex)
         {
@@ -29,6 +31,7 @@ namespace BraleTia.Forms
             _apex = apex;
             _helper = new ManufacturingFormHelper(cmbWorldOrigin);
             Load += ManufacturingForm_Load;
+            FormClosing += (_, _) => SaveToSession();
         }
 
         private void ConfigureResponsiveDisplay()
@@ -42,8 +45,34 @@ namespace BraleTia.Forms
 
         private void ManufacturingForm_Load(object? sender, EventArgs e)
         {
+            // The handlers fired while the controls are filled would otherwise save a half-loaded
+            // screen over the session.
+            _isLoadingSession = true;
+            try
+            {
+                LoadUIelements();
+            }
+            finally
+            {
+                _isLoadingSession = false;
+            }
+        }
+
+        /// <summary>
+        /// A saved session brings back the sequence (only operations still available, found by
+        /// key), each step's Mirror X, the world origin when it is still offered and the mirror
+        /// mode; otherwise the program settings apply.
+        /// </summary>
+        private void LoadUIelements()
+        {
+            ManufacturingSessionState state = _apex.ProjectSession.Manufacturing;
             _manufacturing.LoadFromApex(_apex);
-            _manufacturing.MirrorXCoordinateMode = _apex.ProgramSettings.DefaultMirrorXCoordinateMode;
+            _manufacturing.MirrorXCoordinateMode = state.IsInitialized
+                ? state.MirrorXCoordinateMode
+                : _apex.ProgramSettings.DefaultMirrorXCoordinateMode;
+            cbSeparateFiles.Checked = state.IsInitialized
+                ? state.SplitProgramIntoSeparateFiles
+                : _apex.ProgramSettings.SplitManufacturingProgramIntoSeparateFiles;
 
             lstAvailable.Items.Clear();
             foreach (ManufacturingOperation op in _manufacturing.AvailableOperations)
@@ -54,6 +83,8 @@ namespace BraleTia.Forms
             // The helper offers the pins that exist and selects the preferred one from the program
             // settings, falling back to Lower Left.
             _apex.WorldOrigin = _helper.PopulateAndSelectWorldOrigin(_apex);
+            if (state.IsInitialized && _helper.TrySelectWorldOrigin(state.WorldOrigin))
+                _apex.WorldOrigin = state.WorldOrigin;
             // Mono draws a list item only when its whole line fits the item height
             // (StringFormatFlags.LineLimit); the fallback font of the pins' ⦿ makes their line
             // taller than the font's, so they came out blank. The tallest item sets the height.
@@ -63,7 +94,48 @@ namespace BraleTia.Forms
                         .Max(item => (int)Math.Ceiling(g.MeasureString(item, cmbWorldOrigin.Font).Height)));
             _apex.RecomputeWorldOrigin();
 
+            if (state.IsInitialized)
+            {
+                foreach (ManufacturingSequenceSessionItem saved in state.Sequence)
+                {
+                    ManufacturingOperation? op = _manufacturing.AvailableOperations
+                        .FirstOrDefault(candidate => candidate.OperationKey == saved.OperationKey);
+                    if (op == null)
+                        continue;
+                    int count = _manufacturing.Sequence.Count;
+                    _manufacturing.AddToSequence(op);
+                    if (_manufacturing.Sequence.Count > count)
+                        _manufacturing.SetMirrorX(_manufacturing.Sequence.Count - 1, saved.MirrorX);
+                }
+            }
+
             RefreshSequence(-1);
+        }
+
+        private void SaveToSession()
+        {
+            if (_isLoadingSession)
+                return;
+
+            ManufacturingSessionState state = _apex.ProjectSession.Manufacturing;
+            state.Sequence = _manufacturing.Sequence
+                .Select(item => new ManufacturingSequenceSessionItem
+                {
+                    OperationKey = item.Operation.OperationKey,
+                    MirrorX = item.MirrorX,
+                })
+                .ToList();
+            state.WorldOrigin = _apex.WorldOrigin;
+            // The screen has no units control; the program's output units are stored.
+            state.OutputUnits = _apex.OutputUnits;
+            state.MirrorXCoordinateMode = _manufacturing.MirrorXCoordinateMode;
+            state.SplitProgramIntoSeparateFiles = cbSeparateFiles.Checked;
+            state.IsInitialized = true;
+        }
+
+        private void cbSeparateFiles_CheckedChanged(object? sender, EventArgs e)
+        {
+            SaveToSession();
         }
 
         private void cmbWorldOrigin_SelectedIndexChanged(object? sender, EventArgs e)
@@ -74,6 +146,7 @@ namespace BraleTia.Forms
 
             _apex.WorldOrigin = mode;
             _apex.RecomputeWorldOrigin();
+            SaveToSession();
         }
 
         private void btnAdd_Click(object? sender, EventArgs e)
@@ -162,6 +235,28 @@ namespace BraleTia.Forms
 
             try
             {
+                if (cbSeparateFiles.Checked)
+                {
+                    // One program per step, named from its own context. The step number leads the
+                    // name so steps whose names would match (two drill tools) keep separate files.
+                    string template = string.IsNullOrWhiteSpace(settings.GCodeFilenameTemplate)
+                        ? FilenameGenerator.DefaultTemplate
+                        : settings.GCodeFilenameTemplate;
+                    for (int i = 0; i < contexts.Count; i++)
+                    {
+                        var single = new ManufacturingClass { MirrorXCoordinateMode = _manufacturing.MirrorXCoordinateMode };
+                        single.Sequence.Add(_manufacturing.Sequence[i]);
+                        single.BuildFullGCode(_apex,
+                            FilenameGenerator.Generate((i + 1) + "{Delimiter}" + template, settings.GCodeFilenameDelimiter, contexts[i])
+                            + _apex.ActivePostProcessorProfile.FileExtension,
+                            folder);
+                    }
+
+                    lblStatus.Text = $"Written: {contexts.Count} files in " +
+                        (string.IsNullOrWhiteSpace(folder) ? AppCore.AppDataFolder : folder);
+                    return;
+                }
+
                 // A blank export folder writes to the application data folder.
                 _manufacturing.BuildFullGCode(_apex, fileName, folder);
                 lblStatus.Text = "Written: " + Path.Combine(
@@ -214,6 +309,7 @@ namespace BraleTia.Forms
             btnGenerate.Enabled = !results.Any(result => result.IsFailure);
 
             ShowJobSummary();
+            SaveToSession();
         }
 
         private void UpdateMirrorCheckBox()
