@@ -21,13 +21,7 @@ public class LaserFormsTests
     // The main window's start-up, then a KiCad import as its Import menu does it.
     private static ApexClass NewApex(BoardViewControl? view = null)
     {
-        var apex = new ApexClass();
-        apex.ProgramSettings = ProgramSettingsService.Load(out _);
-        apex.CuttingDefaults = CuttingDefaultsService.Load(out _);
-        var profiles = new PostProcessorProfileService();
-        apex.PostProcessorProfiles = profiles.LoadAll(out _);
-        apex.ActivePostProcessorProfile = profiles.ResolveOrDefault(apex.PostProcessorProfiles, apex.ProgramSettings.ActivePostProcessorId);
-        apex.InitializeLicense();
+        var apex = StartedApex();
         if (view != null)
         {
             view.Apex = apex;

@@ -10,19 +10,6 @@ namespace FendaTor.Tests;
 [Collection("AppData")]
 public class SettingsFormsTests
 {
-    // The main window's start-up: settings from AppData, post-processor, licence (none: Basic).
-    private static ApexClass NewApex()
-    {
-        var apex = new ApexClass();
-        apex.ProgramSettings = ProgramSettingsService.Load(out _);
-        apex.CuttingDefaults = CuttingDefaultsService.Load(out _);
-        var profiles = new PostProcessorProfileService();
-        apex.PostProcessorProfiles = profiles.LoadAll(out _);
-        apex.ActivePostProcessorProfile = profiles.ResolveOrDefault(apex.PostProcessorProfiles, apex.ProgramSettings.ActivePostProcessorId);
-        apex.InitializeLicense();
-        return apex;
-    }
-
     // Brings the button's tab to the front, presses it, closes the message boxes it opens and
     // returns their captions.
     private static List<string> Press(Form form, string buttonName)
@@ -40,7 +27,7 @@ public class SettingsFormsTests
         TestSupport.UseTemporaryAppData();
         TestSupport.RunSta(() =>
         {
-            var apex = NewApex();
+            var apex = StartedApex();
             using var form = create(apex);
             form.Show();
             Application.DoEvents();
@@ -86,7 +73,7 @@ public class SettingsFormsTests
 
         TestSupport.RunSta(() =>
         {
-            var apex = NewApex();
+            var apex = StartedApex();
             Assert.False(apex.Limits.AllowLaser);
             using var form = new CAMParametersForm(apex);
             form.Show();

@@ -80,4 +80,17 @@ internal static class TestSupport
     /// <summary>A form's own control field, for controls the designer gives no Name.</summary>
     public static T Field<T>(object owner, string name) =>
         (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.GetValue(owner)!;
+
+    /// <summary>An ApexClass as the main window starts it: settings from AppData, post-processor, licence.</summary>
+    public static FendaTor.Core.ApexClass StartedApex()
+    {
+        var apex = new FendaTor.Core.ApexClass();
+        apex.ProgramSettings = FendaTor.Core.Settings.ProgramSettingsService.Load(out _);
+        apex.CuttingDefaults = FendaTor.Core.Settings.CuttingDefaultsService.Load(out _);
+        var profiles = new FendaTor.Cam.Gcode.PostProcessors.PostProcessorProfileService();
+        apex.PostProcessorProfiles = profiles.LoadAll(out _);
+        apex.ActivePostProcessorProfile = profiles.ResolveOrDefault(apex.PostProcessorProfiles, apex.ProgramSettings.ActivePostProcessorId);
+        apex.InitializeLicense();
+        return apex;
+    }
 }
