@@ -34,16 +34,7 @@ namespace FendaTor.Walker
 
             foreach (var fp in AstWalker.FindNodes(root, "footprint"))
             {
-                double fpX = 0, fpY = 0, fpRotation = 0;
-                var atNode = Child(fp, "at");
-                if (atNode != null && atNode.Count >= 3)
-                {
-                    fpX = Convert.ToDouble(atNode[1]);
-                    fpY = Convert.ToDouble(atNode[2]);
-                    if (atNode.Count >= 4 && atNode[3] is double rotation)
-                        fpRotation = rotation;
-                }
-
+                var (fpX, fpY, fpRotation) = ReadAt(fp);
                 var transform = new FootprintTransform(fpX, fpY, fpRotation);
                 foreach (var child in fp)
                 {
@@ -189,15 +180,7 @@ namespace FendaTor.Walker
             if (IsHidden(node, textIndex + 1) || (effects != null && IsHidden(effects, 1)))
                 return;
 
-            double x = 0, y = 0, angle = 0;
-            var at = Child(node, "at");
-            if (at != null && at.Count >= 3)
-            {
-                x = Convert.ToDouble(at[1]);
-                y = Convert.ToDouble(at[2]);
-                if (at.Count >= 4 && at[3] is double a)
-                    angle = a;
-            }
+            var (x, y, angle) = ReadAt(node);
 
             var position = transform.ToBoardPoint(x, y);
 
@@ -388,6 +371,17 @@ namespace FendaTor.Walker
             }
 
             return points;
+        }
+
+        /// <summary>
+        /// The node's (at x y [angle]); a missing node or angle reads as 0.
+        /// </summary>
+        private static (double X, double Y, double Angle) ReadAt(List<object> node)
+        {
+            var at = Child(node, "at");
+            if (at == null || at.Count < 3)
+                return (0, 0, 0);
+            return (Convert.ToDouble(at[1]), Convert.ToDouble(at[2]), at.Count >= 4 && at[3] is double angle ? angle : 0);
         }
 
         private static List<object>? Child(List<object> node, string tag)
