@@ -110,6 +110,38 @@ public class ManufacturingTests
         });
     }
 
+    [Fact]
+    public void SeparateFilesTogetherKeepTheBasicHoleLimit()
+    {
+        string export = Prepare();
+        TestSupport.RunSta(() =>
+        {
+            var apex = new ApexClass();
+            apex.ProgramSettings.DefaultGcodeExportFolder = export;
+            apex.LoadKicad(Path.Combine(AppContext.BaseDirectory, "TestData", "Manufacturing", "holes.kicad_pcb"));
+            apex.RecomputeWorldOrigin();
+            // 12 holes of 0.8 mm and 6 of 1.0 mm, one drilling operation per size as DrillSetupForm makes them.
+            foreach (var size in apex.DrillRegions.GroupBy(region => region.NominalDiameter))
+                apex.DrillOperations.Add(new ManufacturingOperation
+                {
+                    JobType = JobType.Drilling,
+                    Layer = BoardLayer.Top,
+                    Tool = new Tool { ToolId = 4 + apex.DrillOperations.Count, ToolName = "D" + size.Key, Type = ToolType.Drill, MillDiameter = size.Key },
+                    DrillRegions = size.ToList(),
+                });
+            using var form = Open(apex);
+            AddOperation(form, "Drilling");
+            AddOperation(form, "Drilling", 1);
+            Find<CheckBox>(form, "cbSeparateFiles").Checked = true;
+            Find<Button>(form, "btnGenerate").PerformClick();
+
+            var texts = Directory.GetFiles(export).Select(File.ReadAllText).ToList();
+            Assert.Equal(2, texts.Count);
+            Assert.Equal(apex.Limits.MaxDrillHoles, texts.Sum(text => text.Split('\n').Count(line => line.StartsWith("G1 Z"))));
+            Assert.Contains(texts, text => text.Contains("Basic limit reached: remaining drill holes skipped"));
+        });
+    }
+
     /// <summary>Temporary AppData, an empty export folder, and the Notepad stand-in on PATH.</summary>
     private static string Prepare([CallerFilePath] string source = "")
     {
@@ -155,10 +187,11 @@ public class ManufacturingTests
         return form;
     }
 
-    private static void AddOperation(Form form, string prefix)
+    private static void AddOperation(Form form, string prefix, int skip = 0)
     {
         var list = Find<ListBox>(form, "lstAvailable");
-        list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(item => item.StartsWith(prefix));
+        var items = list.Items.Cast<string>().ToList();
+        list.SelectedIndex = items.IndexOf(items.Where(item => item.StartsWith(prefix)).Skip(skip).First());
         Find<Button>(form, "btnAdd").PerformClick();
     }
 }

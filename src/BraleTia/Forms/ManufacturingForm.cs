@@ -242,14 +242,16 @@ namespace BraleTia.Forms
                     string template = string.IsNullOrWhiteSpace(settings.GCodeFilenameTemplate)
                         ? FilenameGenerator.DefaultTemplate
                         : settings.GCodeFilenameTemplate;
+                    GCodeBuildResult? written = null;
                     for (int i = 0; i < contexts.Count; i++)
                     {
                         var single = new ManufacturingClass { MirrorXCoordinateMode = _manufacturing.MirrorXCoordinateMode };
                         single.Sequence.Add(_manufacturing.Sequence[i]);
-                        single.BuildFullGCode(_apex,
+                        written = single.BuildFullGCode(_apex,
                             FilenameGenerator.Generate((i + 1) + "{Delimiter}" + template, settings.GCodeFilenameDelimiter, contexts[i])
                             + _apex.ActivePostProcessorProfile.FileExtension,
-                            folder);
+                            folder,
+                            written);
                     }
 
                     lblStatus.Text = $"Written: {contexts.Count} files in " +

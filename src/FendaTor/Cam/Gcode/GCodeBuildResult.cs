@@ -10,6 +10,11 @@ namespace FendaTor.Cam.Gcode
         // Optional messages collected while building
         public List<string> Messages = new List<string>();
 
+        // Contours and drill holes written by this program and the earlier files of its export;
+        // the licence limits apply to these totals.
+        public int ContourCount;
+        public int DrillHoleCount;
+
         /// <summary>
         /// Appends the line plus a bare "\n". Line endings are left to any later formatter. A null
         /// GCodeText counts as empty.

@@ -24,7 +24,8 @@ public sealed class ProgramBuilder
     /// </summary>
     public GCodeBuildResult BuildProgram(
         ApexClass apex,
-        IReadOnlyList<ManufacturingSequenceItem> sequence)
+        IReadOnlyList<ManufacturingSequenceItem> sequence,
+        GCodeBuildResult? earlierFiles = null)
     {
         if (sequence == null || sequence.Count == 0)
         {
@@ -52,7 +53,7 @@ public sealed class ProgramBuilder
             operations.Add(new ProgramOperationContext(item, settings, preparedToolpath));
         }
 
-        var result = BuildWithSelectedPostProcessor(apex, operations, profile);
+        var result = BuildWithSelectedPostProcessor(apex, operations, profile, earlierFiles);
 
         // Built-in profiles skip the formatter, which means their line numbering and line-ending
         // fields are not applied here. Only custom profiles based on a known processor are
@@ -79,7 +80,8 @@ public sealed class ProgramBuilder
     private static GCodeBuildResult BuildWithSelectedPostProcessor(
         ApexClass apex,
         IReadOnlyList<ProgramOperationContext> operations,
-        PostProcessorProfile profile)
+        PostProcessorProfile profile,
+        GCodeBuildResult? earlierFiles)
     {
         // A missing base id falls back to Generic ISO. Lower-casing matches the constants, which
         // are already lower case.
@@ -90,13 +92,13 @@ public sealed class ProgramBuilder
         if (!profile.IsBuiltIn &&
             (baseId == BuiltInPostProcessorProfiles.GenericIsoId || baseId == BuiltInPostProcessorProfiles.MaxMakeId))
         {
-            return new CustomProfileProgram().BuildProgram(apex, operations, profile);
+            return new CustomProfileProgram().BuildProgram(apex, operations, profile, earlierFiles);
         }
 
         return baseId switch
         {
-            BuiltInPostProcessorProfiles.MaxMakeId => new MaxMakeProgram().BuildProgram(apex, operations, profile),
-            _ => new GenericIsoProgram().BuildProgram(apex, operations, profile)
+            BuiltInPostProcessorProfiles.MaxMakeId => new MaxMakeProgram().BuildProgram(apex, operations, profile, earlierFiles),
+            _ => new GenericIsoProgram().BuildProgram(apex, operations, profile, earlierFiles)
         };
     }
 

@@ -443,16 +443,19 @@ namespace FendaTor.Cam.Manufacturing
 
         /// <summary>
         /// With a blank folder the result goes to app data. Otherwise it goes to the folder given.
+        /// The result of the export's earlier file, if any, carries the contours and holes already
+        /// written, so the licence limits hold across all files of one export.
         /// </summary>
-        public void BuildFullGCode(ApexClass apex, string outputFile, string? outputFolder = null)
+        public GCodeBuildResult BuildFullGCode(ApexClass apex, string outputFile, string? outputFolder = null, GCodeBuildResult? earlierFiles = null)
         {
             ProgramBuilder builder = new ProgramBuilder(this);
-            GCodeBuildResult result = builder.BuildProgram(apex, Sequence);
+            GCodeBuildResult result = builder.BuildProgram(apex, Sequence, earlierFiles);
 
             if (string.IsNullOrWhiteSpace(outputFolder))
                 apex.WriteResultToAppData(outputFile, result);
             else
                 apex.WriteResultToFolder(outputFolder, outputFile, result);
+            return result;
         }
 
         /// <summary>

@@ -24,7 +24,8 @@ namespace FendaTor.Cam.Gcode.PostProcessors
         public GCodeBuildResult BuildProgram(
      ApexClass apex,
      IReadOnlyList<ProgramOperationContext> operations,
-     PostProcessorProfile profile)
+     PostProcessorProfile profile,
+     GCodeBuildResult? earlierFiles = null)
         {
             var result = new GCodeBuildResult();
             // The number format is resolved before the empty check, so an out-of-range
@@ -52,10 +53,11 @@ namespace FendaTor.Cam.Gcode.PostProcessors
                 PostProcessorTemplateRenderer.ValidateLaserControlBlocks(profile);
             }
 
-            // These counters run across the whole sequence, so an edition limit is shared by every
-            // contouring or drilling operation rather than applied per operation.
-            var usedContours = 0;
-            var usedDrillHoles = 0;
+            // These counters run across the whole sequence, and on from the earlier files of the
+            // same export, so an edition limit is shared by every contouring or drilling operation
+            // rather than applied per operation or per file.
+            var usedContours = earlierFiles?.ContourCount ?? 0;
+            var usedDrillHoles = earlierFiles?.DrillHoleCount ?? 0;
 
             renderer.EmitProgramHeader();
 
@@ -306,6 +308,8 @@ namespace FendaTor.Cam.Gcode.PostProcessors
 
             result.AddLine("");
             renderer.EmitProgramFooter();
+            result.ContourCount = usedContours;
+            result.DrillHoleCount = usedDrillHoles;
             return result;
         }
 

@@ -15,7 +15,7 @@ public sealed class GenericIsoProgram
     /// Contour and drill limits are counted across the whole program, not per operation, so the
     /// order of operations decides which work is kept when a limit is hit.
     /// </summary>
-    public GCodeBuildResult BuildProgram(ApexClass apex, IReadOnlyList<ProgramOperationContext> operations, PostProcessorProfile profile)
+    public GCodeBuildResult BuildProgram(ApexClass apex, IReadOnlyList<ProgramOperationContext> operations, PostProcessorProfile profile, GCodeBuildResult? earlierFiles = null)
     {
 
         var result = new GCodeBuildResult();
@@ -42,8 +42,8 @@ public sealed class GenericIsoProgram
             laserRenderer = new PostProcessorTemplateRenderer(profile, apex, result, apex.CuttingDefaults.General.SafeZ);
         }
 
-        var totalContourCount = 0;
-        var totalDrillCount = 0;
+        var totalContourCount = earlierFiles?.ContourCount ?? 0;
+        var totalDrillCount = earlierFiles?.DrillHoleCount ?? 0;
 
         EmitProgramHeader(apex, result);
 
@@ -287,6 +287,8 @@ public sealed class GenericIsoProgram
         }
 
         EmitProgramFooter(apex, result);
+        result.ContourCount = totalContourCount;
+        result.DrillHoleCount = totalDrillCount;
 
         return result;
     }

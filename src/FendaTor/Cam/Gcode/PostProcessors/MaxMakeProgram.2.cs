@@ -18,7 +18,8 @@ public sealed class MaxMakeProgram
     public GCodeBuildResult BuildProgram(
         ApexClass apex,
         IReadOnlyList<ProgramOperationContext> operations,
-        PostProcessorProfile profile)
+        PostProcessorProfile profile,
+        GCodeBuildResult? earlierFiles = null)
     {
         var result = new GCodeBuildResult();
         var builder = new GCodeBuilder();
@@ -38,8 +39,8 @@ public sealed class MaxMakeProgram
             laserRenderer = new PostProcessorTemplateRenderer(profile, apex, result, apex.CuttingDefaults.General.SafeZ);
         }
 
-        var totalContourCount = 0;
-        var totalDrillCount = 0;
+        var totalContourCount = earlierFiles?.ContourCount ?? 0;
+        var totalDrillCount = earlierFiles?.DrillHoleCount ?? 0;
         EmitProgramHeader(apex, result);
 
         Tool? currentTool = null;
@@ -279,6 +280,8 @@ public sealed class MaxMakeProgram
         // Must run last so the header, footer and every block use LF, including any CR written by
         // the template renderer.
         NormalizeLineEndingsToLf(result);
+        result.ContourCount = totalContourCount;
+        result.DrillHoleCount = totalDrillCount;
 
         return result;
     }
