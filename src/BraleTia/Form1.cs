@@ -8,6 +8,7 @@ using FendaTor.Forms.Cnc;
 using FendaTor.News;
 using FendaTor.Parser;
 using FendaTor.Utils;
+using System.Text.RegularExpressions;
 
 namespace BraleTia
 {
@@ -125,17 +126,21 @@ namespace BraleTia
 
         /// <summary>
         /// Gives each chosen file the layer its name stands for, by the usual KiCad names and
-        /// Protel extensions. With autoMatchExcellon the drill files beside the copper are taken too.
+        /// Protel extensions. With autoMatchExcellon the drill files beside the copper and named for
+        /// the same board are taken too, as KiCad writes them: myboard-F_Cu.gbr (or myboard.gtl)
+        /// takes myboard-PTH.drl, myboard-NPTH.drl and myboard.drl.
         /// </summary>
         internal static GerberImportRequest CreateGerberRequest(IEnumerable<string> files, bool autoMatchExcellon)
         {
             var request = new GerberImportRequest();
             var chosen = files.ToList();
-            if (autoMatchExcellon && chosen.Count > 0)
+            string? copper = chosen.FirstOrDefault(f => Regex.IsMatch(Path.GetFileName(f), @"[fb][_.]cu|\.g[tb]l$", RegexOptions.IgnoreCase));
+            if (autoMatchExcellon && copper != null)
             {
-                string folder = Path.GetDirectoryName(chosen[0]) ?? ".";
-                chosen.AddRange(Directory.GetFiles(folder, "*.drl").Concat(Directory.GetFiles(folder, "*.xln"))
-                    .Where(f => !chosen.Contains(f)));
+                string stem = Regex.Replace(Path.GetFileNameWithoutExtension(copper), @"-[fb][_.]cu$", "", RegexOptions.IgnoreCase);
+                chosen.AddRange(Directory.GetFiles(Path.GetDirectoryName(copper) ?? ".")
+                    .Where(f => Regex.IsMatch(Path.GetFileName(f), "^" + Regex.Escape(stem) + @"(-n?pth)?\.(drl|xln)$", RegexOptions.IgnoreCase)
+                        && !chosen.Contains(f)));
             }
 
             foreach (string file in chosen)

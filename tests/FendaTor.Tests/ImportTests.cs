@@ -96,6 +96,19 @@ public class ImportTests
     }
 
     [Fact]
+    public void AutoMatchTakesOnlyTheDrillFilesNamedForTheSameBoard()
+    {
+        string dir = Path.Combine(TestSupport.UseTemporaryAppData(), "gerbers");
+        Directory.CreateDirectory(dir);
+        foreach (string name in new[] { "myboard-F_Cu.gbr", "myboard.drl", "myboard2.drl", "other-PTH.drl", "other-NPTH.drl" })
+            File.WriteAllText(Path.Combine(dir, name), "");
+
+        var request = BraleTia.Form1.CreateGerberRequest(new[] { Path.Combine(dir, "myboard-F_Cu.gbr") }, autoMatchExcellon: true);
+        Assert.Equal(Path.Combine(dir, "myboard.drl"), request.ExcellonPthDrillPath);
+        Assert.True(string.IsNullOrEmpty(request.ExcellonNpthDrillPath));
+    }
+
+    [Fact]
     public void ExcellonIntegerCoordinatesUseImpliedDecimalsOnlyAfterM71OrM72()
     {
         Assert.Equal((10.0, 5.0, 0.8), Hit("M48\nM71\nT1C0.8\n%\nT1\nX10000Y5000\nM30"));
