@@ -64,6 +64,29 @@ public class CamFormsTests
     });
 
     [Fact]
+    public void DrillPickedForAHoleSizeInTheTableIsUsed() => WithBoard("board.kicad_pcb", (apex, view) =>
+    {
+        using var form = new DrillSetupForm(apex, view);
+        form.Show();
+        Find<RadioButton>(form, "rbTableToolOverrides").Checked = true;
+        var grid = Find<DataGridView>(form, "dataGridViewDrills");
+        grid.CurrentCell = grid.Rows[0].Cells["colToolOverride"];
+        grid.BeginEdit(true);
+        // The 0.8 mm holes take D1.0, picked from the drop-down as a user picks it.
+        var combo = (ComboBox)grid.EditingControl;
+        combo.SelectedIndex = 1;
+        typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance)!
+            .Invoke(combo, new object[] { EventArgs.Empty });
+        Assert.False(grid.IsCurrentCellInEditMode);
+        Assert.Equal("5 / D1.0 (1 mm)", grid.CurrentCell.FormattedValue);
+        Assert.Equal("Drill Setup", Press(form, "btnCalculate"));
+
+        var operation = Assert.Single(apex.DrillOperations);
+        Assert.Equal(5, operation.Tool.ToolId);
+        Assert.Equal(4, operation.DrillRegions.Sum(region => region.Holes.Count));
+    });
+
+    [Fact]
     public void EdgeCutGetsAutomaticBridgesAndOneClickedGap() => WithBoard("board.kicad_pcb", (apex, view) =>
     {
         using var form = new EdgeMillingForm(apex, view);

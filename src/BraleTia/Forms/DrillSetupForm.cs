@@ -75,6 +75,13 @@ namespace BraleTia.Forms
             dataGridViewDrills.AutoGenerateColumns = false;
             dataGridViewDrills.DataError += DataGridViewDrills_DataError;
             dataGridViewDrills.CurrentCellDirtyStateChanged += DataGridViewDrills_CurrentCellDirtyStateChanged;
+            // Mono's combo cell neither shows a drill's DisplayName nor hands back its ToolId
+            // (ValueMember), and it never marks the cell dirty; there the tool column is mapped here.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                dataGridViewDrills.CellFormatting += DataGridViewDrills_CellFormatting;
+                dataGridViewDrills.EditingControlShowing += DataGridViewDrills_EditingControlShowing;
+            }
             
 
             Load += DrillSetupForm_Load;
@@ -342,6 +349,34 @@ namespace BraleTia.Forms
             // Ensures combo changes commit immediately
             if (dataGridViewDrills.IsCurrentCellDirty)
                 dataGridViewDrills.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        private void DataGridViewDrills_CellFormatting(object? sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (dataGridViewDrills.Columns[e.ColumnIndex].Name == "colToolOverride" && e.Value is int toolId)
+            {
+                e.Value = _library?.Tools.FirstOrDefault(t => t.ToolId == toolId)?.DisplayName ?? e.Value;
+                e.FormattingApplied = true;
+            }
+        }
+
+        private void DataGridViewDrills_EditingControlShowing(object? sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox combo)
+            {
+                combo.SelectionChangeCommitted -= ToolCombo_SelectionChangeCommitted;
+                combo.SelectionChangeCommitted += ToolCombo_SelectionChangeCommitted;
+            }
+        }
+
+        /// <summary>The drill picked in the row's combo is written to the row and the edit ends.</summary>
+        private void ToolCombo_SelectionChangeCommitted(object? sender, EventArgs e)
+        {
+            if (((ComboBox)sender!).SelectedValue is int toolId)
+            {
+                dataGridViewDrills.CancelEdit();
+                dataGridViewDrills.CurrentCell.Value = toolId;
+            }
         }
 
         private void DataGridViewDrills_DataError(object? sender, DataGridViewDataErrorEventArgs e)
