@@ -172,6 +172,8 @@ namespace BraleTia
                 Cursor = Cursors.WaitCursor;
                 load();
                 _apex.RecomputeWorldOrigin();
+                // The last board's pins preview ends with it, as File > New project ends it.
+                boardView.EndAlignmentPinsMode();
                 boardView.ShowTopLayer = mnuTopLayer.Checked;
                 boardView.ShowBottomLayer = mnuBottomLayer.Checked;
                 boardView.BoardReloadOnImport();
