@@ -12,6 +12,22 @@ namespace BraleTia.Forms
     public partial class LaserCalibrationForm : Form
     {
         /// <summary>
+        /// Overlap percentages shown by the read-only calibration calculator.
+        /// </summary>
+        private static readonly double[] CalculatorOverlapPercentages =
+        {
+            50,
+            55,
+            65,
+            70,
+            75,
+            80,
+            85,
+            90,
+            95
+        };
+
+        /// <summary>
         /// Both toolpaths stay null until a successful Calculate. They are reset to null on a
         /// failed build or by ResetPreviewState.
         /// </summary>
@@ -176,11 +192,19 @@ namespace BraleTia.Forms
             previewLayout.Resize += (_, _) => UpdateCalibrationPreviewSize();
             // After a DPI change the layout has not yet been recalculated. BeginInvoke defers the
             // resize until pending messages are processed, so ScalePx and the row heights reflect
-            // the new DPI.
-            // Form.DpiChanged is missing in Mono's Windows Forms (MissingMethodException), so the
-            // event is left unsubscribed; the preview still resizes with previewLayout.
-            // DpiChanged += (_, _) => BeginInvoke(new Action(UpdateCalibrationPreviewSize));
+            // the new DPI. Mono's Windows Forms has no Form.DpiChanged; there the preview resizes
+            // with previewLayout alone.
+            if (Type.GetType("Mono.Runtime") == null)
+                SubscribeDpiChanged();
             UpdateCalibrationPreviewSize();
+        }
+
+        // A method of its own, compiled only where it is called, so Mono never meets the missing
+        // event (MissingMethodException).
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void SubscribeDpiChanged()
+        {
+            DpiChanged += (_, _) => BeginInvoke(new Action(UpdateCalibrationPreviewSize));
         }
 
         private void UpdateCalibrationPreviewSize()
