@@ -103,10 +103,6 @@ internal sealed class CAMParametersLaserAblationHelper
         _form.LblLaserAblationSave.Text = "Saved";
     }
 
-    public void WireEvents()
-    {
-    }
-
     private static string ReadLayerName(TextBox textBox, string fallback)
     {
         string name = UiInputHelper.ReadText(textBox);

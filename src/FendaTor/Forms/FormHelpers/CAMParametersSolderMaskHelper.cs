@@ -55,8 +55,4 @@ internal sealed class CAMParametersSolderMaskHelper
         mask.UseLaserAblation = _form.CbSMLaserAblation.Checked;
         _form.LblSolderMask.Text = "Saved";
     }
-
-    public void WireEvents()
-    {
-    }
 }
