@@ -364,13 +364,19 @@ namespace BraleTia.Forms
         {
             if (e.Control is ComboBox combo)
             {
-                combo.SelectionChangeCommitted -= ToolCombo_SelectionChangeCommitted;
-                combo.SelectionChangeCommitted += ToolCombo_SelectionChangeCommitted;
+                combo.SelectedValue = dataGridViewDrills.CurrentCell.Value;
+                combo.SelectionChangeCommitted -= ToolCombo_Closed;
+                combo.SelectionChangeCommitted += ToolCombo_Closed;
+                combo.DropDownClosed -= ToolCombo_Closed;
+                combo.DropDownClosed += ToolCombo_Closed;
             }
         }
 
-        /// <summary>The drill picked in the row's combo is written to the row and the edit ends.</summary>
-        private void ToolCombo_SelectionChangeCommitted(object? sender, EventArgs e)
+        /// <summary>
+        /// The drill picked in the row's combo, or the one it showed when its list closed, is
+        /// written to the row and the edit ends.
+        /// </summary>
+        private void ToolCombo_Closed(object? sender, EventArgs e)
         {
             if (((ComboBox)sender!).SelectedValue is int toolId)
             {
