@@ -134,16 +134,19 @@ namespace BraleTia
         {
             var request = new GerberImportRequest();
             var chosen = files.ToList();
-            string? copper = chosen.FirstOrDefault(f => Regex.IsMatch(Path.GetFileName(f), @"[fb][_.]cu|\.g[tb]l$", RegexOptions.IgnoreCase));
+            chosen.ForEach(Take);
+            string? copper = request.FrontBraleTia ?? request.BackBraleTia;
             if (autoMatchExcellon && copper != null)
             {
                 string stem = Regex.Replace(Path.GetFileNameWithoutExtension(copper), @"-[fb][_.]cu$", "", RegexOptions.IgnoreCase);
-                chosen.AddRange(Directory.GetFiles(Path.GetDirectoryName(copper) ?? ".")
+                foreach (string file in Directory.GetFiles(Path.GetDirectoryName(copper) ?? ".")
                     .Where(f => Regex.IsMatch(Path.GetFileName(f), "^" + Regex.Escape(stem) + @"(-n?pth)?\.(drl|xln)$", RegexOptions.IgnoreCase)
-                        && !chosen.Contains(f)));
+                        && !chosen.Contains(f)))
+                    Take(file);
             }
+            return request;
 
-            foreach (string file in chosen)
+            void Take(string file)
             {
                 string name = Path.GetFileName(file).ToLowerInvariant();
                 string ext = Path.GetExtension(name);
@@ -162,7 +165,6 @@ namespace BraleTia
                 else if (Has("f_mask") || Has("f.mask") || ext == ".gts") request.FrontSolderMaskPath = file;
                 else if (Has("b_mask") || Has("b.mask") || ext == ".gbs") request.BackSolderMaskPath = file;
             }
-            return request;
         }
 
         private void Import(Action load)
