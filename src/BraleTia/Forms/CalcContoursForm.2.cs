@@ -195,9 +195,9 @@ namespace BraleTia.Forms
 
         private ContourRangeMode GetSelectedContourRangeMode()
         {
-            // The designer starts this radio hidden. While hidden, a checked state is ignored and
+            // The designer starts this radio hidden. While disabled, a checked state is ignored and
             // the fixed pass count applies.
-            if (rbUntilBoardBoundary.Visible &&
+            if (rbUntilBoardBoundary.Enabled &&
                 rbUntilBoardBoundary.Checked)
             {
                 return ContourRangeMode.UntilBoardBoundary;
@@ -417,13 +417,14 @@ namespace BraleTia.Forms
 
             // Keeps a stored UntilBoardBoundary mode from staying selected while its radio cannot
             // be seen.
-            if (!rbUntilBoardBoundary.Visible)
+            if (!_apex.HasBoardOutline)
             {
                 rbFixedPassCount.Checked = true;
             }
 
             bool boardBoundaryAvailable = _apex.HasBoardOutline;
             bool boundaryModeVisible = boardBoundaryAvailable;
+            rbUntilBoardBoundary.Visible = boundaryModeVisible;
             // Boundary mode needs both a board outline and the Outside cut side.
             bool boundaryModeAvailable =
                 boundaryModeVisible &&
