@@ -292,7 +292,8 @@ namespace BraleTia.Forms
 
         private void LoadCuttingDefaults()
         {
-            numCutDepth.Value = (decimal)_edgeDefaults.BoardThickness + (decimal)_edgeDefaults.ExtraCutDepth;
+            double boardThickness = _apex.Model?.BoardThickness ?? _edgeDefaults.BoardThickness;
+            numCutDepth.Value = (decimal)boardThickness + (decimal)_edgeDefaults.ExtraCutDepth;
             cbMultiDepth.Checked = _edgeDefaults.MultiDepthEnabled;
             numMaxDOC.Value = (decimal)_edgeDefaults.MaxDepthPerPass;
             // The data source must be bound before the saved side can be selected.
