@@ -307,7 +307,8 @@ namespace FendaTor.Cam.Gcode
                 {
                     // A contour whose emission throws is counted as skipped, and the loop moves on
                     // to the remaining contours. Any lines already written for that contour stay
-                    // in the output.
+                    // in the output, followed by a retract to safe Z.
+                    w.AddLine($"G0 {w.Z(settings.SafeZ, NumberFormat)}");
                     contoursSkipped++;
                 }
             }
@@ -866,7 +867,7 @@ namespace FendaTor.Cam.Gcode
                 return;
 
             double z = -settings.DrillDepth;
-            double maxDepthPerPass = settings.MaxDepthPerPass;
+            double maxDepthPerPass = settings.MaxDepthPerPass > 0.0 ? settings.MaxDepthPerPass : -z;
 
             foreach (var pinPos in pins.PinsWorld)
             {
@@ -891,8 +892,8 @@ namespace FendaTor.Cam.Gcode
                 // last turn is capped at the drill depth.
                 while (currentZ > z)
                 {
-                    // A MaxDepthPerPass of zero or less would never lower Z, so this loop relies
-                    // on a positive per-pass value.
+                    // A MaxDepthPerPass of zero or less was replaced above by the full depth, so
+                    // Z always goes down and the helix is then a single turn.
                     double nextZ = Math.Max(currentZ - maxDepthPerPass, z);
 
                     double leftX = px - offset;
