@@ -371,7 +371,7 @@ public class GCodeBuilder
         foreach (var loop in edgeCut.Loops)
         {
             var path = loop.Path;
-            if (path == null || path.Count < 2) return;
+            if (path == null || path.Count < 2) continue;
 
             // Null Gaps means no tabs.
             var gaps = edgeCut.Gaps ?? new List<EdgeGap>();
@@ -384,6 +384,7 @@ public class GCodeBuilder
             w.AddLine($"G1 {w.Z(cutZ, NumberFormat)} {w.F(settings.FeedZ, NumberFormat)}");
 
             var distAlong = 0.0;
+            var endedInGap = false;
 
             for (int segIdx = 1; segIdx < path.Count; segIdx++)
             {
@@ -440,7 +441,7 @@ public class GCodeBuilder
 
                 // Only the first piece can continue straight from the current tool position. Every
                 // later piece follows a gap, so it is reached by a retract, a rapid and a plunge.
-                bool currentlyAtZ = true;
+                bool currentlyAtZ = !endedInGap;
 
                 foreach (var sub in activeGaps)
                 {
@@ -470,15 +471,14 @@ public class GCodeBuilder
                     currentlyAtZ = false;
                 }
 
-                // When the segment does not end in a cut piece, the tool lifts to SafeTravelZ,
-                // moves to the segment end and plunges again. The next segment then starts at
-                // depth.
-                if (activeGaps.Count == 0 || activeGaps[^1].end < 0.999999999)
+                // When the segment does not end in a cut piece, the tool lifts to SafeTravelZ and
+                // moves to the segment end. The next cut piece then plunges at its own start.
+                endedInGap = activeGaps.Count == 0 || activeGaps[^1].end < 0.999999999;
+                if (endedInGap)
                 {
                     Transform(p1.X, p1.Y, false, mirrorX, settings, out var ex, out var ey);
                     w.AddLine($"G0 {w.Z(travelZ, NumberFormat)}");
                     w.AddLine($"G0 {w.X(ex, NumberFormat)} {w.Y(ey, NumberFormat)}");
-                    w.AddLine($"G1 {w.Z(cutZ, NumberFormat)} {w.F(settings.FeedZ, NumberFormat)}");
                 }
 
                 // Accumulates the full segment lengths, matching gap CenterDistance measured from
