@@ -137,7 +137,7 @@ namespace FendaTor.Cam.Gcode.PostProcessors
                             usedContours++;
                             EmitSingleContour(
                                 contour,
-                                op.Tool,
+                                op.Tool ?? activeTool,
                                 settings,
                                 isBottomLayer: op.Layer == BoardLayer.Bottom,
                                 mirrorX: item.MirrorX,

@@ -111,7 +111,7 @@ public sealed class CustomProfileProgram
                         contourCount++;
                         EmitSingleContour(
                             contour,
-                            op.Tool!,
+                            (op.Tool ?? currentTool)!,
                             settings,
                             op.Layer == BoardLayer.Bottom,
                             item.MirrorX,

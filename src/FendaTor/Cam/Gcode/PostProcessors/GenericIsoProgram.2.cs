@@ -117,7 +117,7 @@ public sealed class GenericIsoProgram
                         // stop between contours.
                         EmitSingleContour(
                             tc,
-                            operation.Tool!,
+                            (operation.Tool ?? currentMachineTool)!,
                             settings,
                             operation.Layer == BoardLayer.Bottom,
                             seqItem.MirrorX,

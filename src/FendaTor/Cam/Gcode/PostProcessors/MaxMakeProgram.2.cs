@@ -113,7 +113,7 @@ public sealed class MaxMakeProgram
 
                         EmitSingleContour(
                             tc,
-                            op.Tool!,
+                            (op.Tool ?? currentTool)!,
                             settings,
                             op.Layer == BoardLayer.Bottom,
                             seqItem.MirrorX,
