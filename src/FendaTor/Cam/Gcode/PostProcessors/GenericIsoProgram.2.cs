@@ -314,9 +314,12 @@ public sealed class GenericIsoProgram
         r.AddLine("");
         r.AddLine("( ----- End of program ----- )");
         r.AddLine("M5");
-        // The footer uses the project-wide safe Z, written with up to four decimals and without
-        // conversion by Format.
-        r.AddLine("G0 Z" + apex.CuttingDefaults.General.SafeZ.ToString("0.####", System.Globalization.CultureInfo.InvariantCulture));
+        // The footer uses the project-wide safe Z, written with up to four decimals and converted
+        // to inches when the header selects G20.
+        var footerSafeZ = apex.OutputUnits == Utils.ImportUnits.Millimeters
+            ? apex.CuttingDefaults.General.SafeZ
+            : apex.CuttingDefaults.General.SafeZ / 25.4;
+        r.AddLine("G0 Z" + footerSafeZ.ToString("0.####", System.Globalization.CultureInfo.InvariantCulture));
         r.AddLine("M30");
     }
 
