@@ -76,7 +76,7 @@ public sealed class GenericIsoProgram
                         }
 
                         contourCount++;
-                        EmitSingleContour(contour, op.Tool!, settings,
+                        EmitSingleContour(contour, (op.Tool ?? currentTool)!, settings,
                             op.Layer == BoardLayer.Bottom, item.MirrorX, result, builder);
                     }
 
@@ -193,8 +193,10 @@ public sealed class GenericIsoProgram
         r.AddLine("");
         r.AddLine("( ----- End of program ----- )");
         r.AddLine("M5");
-        // Z10 is written as is, without unit conversion, in both the footer and the tool change.
-        r.AddLine("G0 Z10");
+        // Z10 (mm) is converted to the output units in both the footer and the tool change.
+        r.AddLine(apex.OutputUnits == OutputUnits.Millimetres
+            ? "G0 Z10"
+            : "G0 Z" + (10 / 25.4).ToString("0.0000", CultureInfo.InvariantCulture));
         r.AddLine("M30");
     }
 
@@ -207,7 +209,7 @@ public sealed class GenericIsoProgram
 
         // The spindle is stopped before the Z raise and the tool change.
         r.AddLine("M5");
-        r.AddLine("G0 Z10");
+        r.AddLine("G0 Z" + Format(10, settings));
         r.AddLine($"T{tool.ToolId}");
         r.AddLine("M6");
         r.AddLine("");
