@@ -300,7 +300,10 @@ public sealed class MaxMakeProgram
     {
         r.AddLine("");
         r.AddLine("M5");
-        r.AddLine("G0 Z" + apex.CuttingDefaults.General.SafeZ.ToString("0.####", System.Globalization.CultureInfo.InvariantCulture));
+        var safeZ = apex.OutputUnits == Utils.ImportUnits.Millimeters
+            ? apex.CuttingDefaults.General.SafeZ
+            : apex.CuttingDefaults.General.SafeZ / 25.4;
+        r.AddLine("G0 Z" + safeZ.ToString("0.####", System.Globalization.CultureInfo.InvariantCulture));
         r.AddLine("M30");
     }
 
