@@ -138,8 +138,8 @@ public sealed class ProgramBuilder
         };
 
         settings.SafeZ = defaults.General.SafeZ;
-        // SafeTravelZ is filled from a speed setting.
-        settings.SafeTravelZ = defaults.General.SafeZSpeed;
+        // SafeTravelZ is filled from the safe Z height.
+        settings.SafeTravelZ = defaults.General.SafeZ;
         settings.MinSpindleRpm = defaults.General.MinSpindleRpm;
         settings.MaxSpindleRpm = defaults.General.MaxSpindleRpm;
 
