@@ -118,8 +118,8 @@ namespace FendaTor.Cam.Manufacturing
 				});
             }
 
-            // Every pin operation gets the same key, so the duplicate check in AddToSequence
-            // treats them as one when they are sequenced as a locked group.
+            // Every pin operation gets the same key. AddToSequence tells locked group members
+            // apart by instance, not by key.
             if (apex.AlignmentPinOperations != null)
             {
                 foreach (ManufacturingOperation op in apex.AlignmentPinOperations)
@@ -208,9 +208,7 @@ namespace FendaTor.Cam.Manufacturing
                                                                   StringComparison.Ordinal))
                              .OrderBy(candidate => candidate.SequenceGroupOrder))
                 {
-                    if (Sequence.Any(item => string.Equals(item.Operation.OperationKey,
-                                                           member.OperationKey,
-                                                           StringComparison.Ordinal)))
+                    if (Sequence.Any(item => ReferenceEquals(item.Operation, member)))
                     {
                         continue;
                     }
