@@ -84,9 +84,9 @@ namespace FendaTor.Cam.Manufacturing
                 && child.Tool != null
                 && child.Toolpath is ClearingToolpath);
             // Every stage needs its own tool id. The null-forgiving read is safe only because the
-            // check above makes sure each child has a tool, and that result is tested before
-            // distinctTools is used.
-            int distinctTools = children
+            // check above makes sure each child has a tool, and distinctTools is only computed
+            // when that check passed.
+            int distinctTools = !childrenAreRunnableClearing ? 0 : children
                 .Select(child => child.Tool!.ToolId)
                 .Distinct()
                 .Count();
