@@ -115,8 +115,8 @@ public static class ClearingMultiToolDetailPathFilter
    {
       ArgumentNullException.ThrowIfNull(stockAfterFilteredStage);
       ArgumentNullException.ThrowIfNull(result);
-      // With no ignored contours the result is zero, even when narrow stock was ignored.
-      if (result.IgnoredContourCount == 0)
+      // With no ignored contours and no ignored narrow stock the result is zero.
+      if (!result.HasIgnoredGeometry)
       {
          return 0;
       }
