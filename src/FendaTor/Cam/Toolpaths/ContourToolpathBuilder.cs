@@ -155,10 +155,10 @@ namespace FendaTor.Cam.Toolpaths
                     throw new InvalidOperationException("Conical tool has invalid angle.");
 
                 // For example, a 60° tool at depth 0.2 gives 2·0.2·tan 30° ≈ 0.231. A 0.3 tip
-                // gives 0.3.
+                // adds 0.3, giving about 0.531.
                 double halfAngleRad = (tool.Angle * 0.5) * Math.PI / 180.0;
                 double theoretical = 2.0 * cutDepth * Math.Tan(halfAngleRad);
-                return Math.Max(tool.TipSize, theoretical);
+                return tool.TipSize + theoretical;
             }
 
             throw new InvalidOperationException($"Unknown tool type: {tool.Type}");
