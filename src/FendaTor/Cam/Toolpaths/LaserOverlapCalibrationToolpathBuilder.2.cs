@@ -134,9 +134,9 @@ public static class LaserOverlapCalibrationToolpathBuilder
         int ringCount = Math.Max(1, (int)Math.Ceiling(maxRadius / requestedStep));
         double actualStep = maxRadius / ringCount;
 
-        // Ring 0 is skipped, so there is no point burn at the center; the first ring's beam is
-        // expected to cover it.
-        for (int ring = 1; ring <= ringCount; ring++)
+        // Ring 0 is a point burn at the center, added only when the first ring's beam would not
+        // reach the center.
+        for (int ring = actualStep > settings.BeamDiameter / 2.0 ? 0 : 1; ring <= ringCount; ring++)
         {
             double radius = ring * actualStep;
             var stroke = new LaserCalibrationStroke();
