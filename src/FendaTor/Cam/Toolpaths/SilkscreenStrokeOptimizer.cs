@@ -156,21 +156,37 @@ public static class SilkscreenStrokeOptimizer
         var usedEdges = new HashSet<int>();
         var reversedCircuit = new List<Step>();
 
-        // Hierholzer's algorithm: steps are recorded after the recursion returns, so the list
-        // comes out in reverse. Recursion depth grows with edge count.
+        // Hierholzer's algorithm: steps are recorded after the walk from their end node is done,
+        // so the list comes out in reverse. An explicit stack keeps call depth constant.
         void BuildCircuit(int node)
         {
-            // Edges added to this list by deeper calls are not seen by this enumeration, because
-            // the list only grows before the circuit is built.
-            foreach (int edgeIndex in nodes[node].Edges)
-            {
-                if (!usedEdges.Add(edgeIndex))
-                    continue;
+            // Virtual edges are all added before the circuit is built, so no node's edge list
+            // grows during the walk.
+            var stack = new Stack<(int Node, int Position, Step? Incoming)>();
+            stack.Push((node, 0, null));
 
-                var edge = edges[edgeIndex];
-                int next = edge.A == node ? edge.B : edge.A;
-                BuildCircuit(next);
-                reversedCircuit.Add(new Step(edgeIndex, node, next));
+            while (stack.Count > 0)
+            {
+                var (current, position, incoming) = stack.Pop();
+                var currentEdges = nodes[current].Edges;
+
+                while (position < currentEdges.Count && usedEdges.Contains(currentEdges[position]))
+                    position++;
+
+                if (position < currentEdges.Count)
+                {
+                    int edgeIndex = currentEdges[position];
+                    usedEdges.Add(edgeIndex);
+
+                    var edge = edges[edgeIndex];
+                    int next = edge.A == current ? edge.B : edge.A;
+                    stack.Push((current, position + 1, incoming));
+                    stack.Push((next, 0, new Step(edgeIndex, current, next)));
+                    continue;
+                }
+
+                if (incoming is Step step)
+                    reversedCircuit.Add(step);
             }
         }
 
