@@ -63,7 +63,7 @@ namespace FendaTor.Cam.Tools
         }
 
         /// <summary>
-        /// Write failures are swallowed, so the library can be lost without the caller knowing.
+        /// Write failures are passed on to the caller, so an unsaved library is never reported as saved.
         /// </summary>
         public static void Save(ToolLibrary library)
         {
@@ -80,7 +80,7 @@ namespace FendaTor.Cam.Tools
             }
             catch
             {
-                // Ignore write failures
+                throw;
             }
         }
     }

@@ -45,7 +45,7 @@ public static class ToolLibraryService
    }
 
    /// <summary>
-   /// Any write failure is swallowed, so the caller gets no sign the library was not saved.
+   /// Any write failure is passed on to the caller, so an unsaved library is never reported as saved.
    /// </summary>
    public static void Save(ToolLibrary library)
    {
@@ -61,6 +61,7 @@ public static class ToolLibraryService
       }
       catch
       {
+         throw;
       }
    }
 }
