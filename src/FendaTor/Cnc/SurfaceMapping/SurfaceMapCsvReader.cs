@@ -154,10 +154,10 @@ public sealed class SurfaceMapCsvReader
 
     private static bool TryParseFinite(string value, out double number)
     {
-        const NumberStyles styles = NumberStyles.Float | NumberStyles.AllowThousands;
+        const NumberStyles styles = NumberStyles.Float;
         // Invariant culture is tried first; current culture is the fallback, for example a decimal
-        // comma in a semicolon file. Because thousands separators are allowed, "1,5" parses
-        // invariantly as 15.
+        // comma in a semicolon file. Thousands separators are not accepted, so "1,5" does not parse
+        // invariantly and falls through to the current culture.
         return (double.TryParse(value, styles, CultureInfo.InvariantCulture, out number) ||
                 double.TryParse(value, styles, CultureInfo.CurrentCulture, out number)) &&
             double.IsFinite(number);
