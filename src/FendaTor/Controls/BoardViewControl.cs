@@ -215,8 +215,8 @@ namespace FendaTor.Controls
         public void BeginAlignmentPinsMode()
         {
             // No Invalidate here, so the preview appears on the next mouse move.
-            // _alignmentPinsFrozen is not reset, so a new session keeps the state of the last
-            // click.
+            // _alignmentPinsFrozen is reset, so a new session starts unfrozen.
+            _alignmentPinsFrozen = false;
             IsAlignmentPinsMode = true;
             _renderer.SetAlignmentPinsPreview(true, AlignmentPinMode, AlignmentPinDiameter);
         }
