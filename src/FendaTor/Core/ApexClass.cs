@@ -230,8 +230,8 @@ namespace FendaTor.Core
         public void ClearAlignmentPins() => AlignmentPins = null;
 
         /// <summary>
-        /// Drops contour and edge-cut results and their tools. The drill tool, drill operations and
-        /// alignment pins are kept.
+        /// Drops contour and edge-cut results and their tools, drill operations and solder mask
+        /// toolpaths. The drill tool and alignment pins are kept.
         /// </summary>
         private void ClearCamState()
         {
@@ -239,7 +239,7 @@ namespace FendaTor.Core
             ActiveContourTool = null;
             OuterEdgeCut = null; InnerEdgeCut = null;
             ActiveEdgeMillTool = null; ActiveInnerMillTool = null;
-            ActiveEdgeMillTool = null;
+            DrillOperations = new(); SolderMaskToolpaths = new();
         }
 
         /// <summary>
