@@ -199,6 +199,10 @@ public static class CopperRegionBuilder
         if (a is Pad p3 && b is Via v3)
             return GeometryTouch.PadVia(p3, v3);
 
+        // VIA ↔ PAD
+        if (a is Via vP && b is Pad pV)
+            return GeometryTouch.PadVia(pV, vP);
+
         // PAD ↔ PAD
         if (a is Pad pA && b is Pad pB)
             return GeometryTouch.PadPad(pA, pB);
