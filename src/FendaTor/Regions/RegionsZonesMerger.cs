@@ -87,7 +87,7 @@ namespace FendaTor.Regions
             var clipper = new Clipper2Lib.Clipper64();
             clipper.AddSubject(subject);
             var tree = new Clipper2Lib.PolyTree64();
-            clipper.Execute(Clipper2Lib.ClipType.Union, Clipper2Lib.FillRule.EvenOdd, tree);
+            clipper.Execute(Clipper2Lib.ClipType.Union, Clipper2Lib.FillRule.NonZero, tree);
             return Clipper2Lib.Clipper.PolyTreeToPaths64(tree);
         }
 
