@@ -65,13 +65,17 @@ public static class SilkscreenBooleanBuilder
                     continue;
                 }
 
-                // Each primitive reduces to its own coverage (union, even-odd)
-                // before joining the layer coverage, so overlapping strokes
+                // Each primitive reduces to its own coverage (union, nonzero for
+                // text glyph outlines, even-odd otherwise) before joining the layer
+                // coverage, so overlapping strokes
                 // from different primitives cannot cancel each other out.
                 var primitiveTree = new PolyTree64();
                 var unionClipper = new Clipper64();
                 unionClipper.AddSubject(primitivePaths);
-                unionClipper.Execute(ClipType.Union, FillRule.EvenOdd, primitiveTree);
+                unionClipper.Execute(
+                    ClipType.Union,
+                    primitive is SilkscreenText ? FillRule.NonZero : FillRule.EvenOdd,
+                    primitiveTree);
                 coverage.AddRange(Clipper.PolyTreeToPaths64(primitiveTree));
             }
         }
