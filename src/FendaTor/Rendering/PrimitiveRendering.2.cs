@@ -397,7 +397,7 @@ public sealed class PrimitiveRendering
         foreach (Pad p in model.Pads)
         {
             // Through-hole pads (*.Cu) or pads on the current layer
-            if (string.Equals(p.Layer, "*.Cu", StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(p.Layer, "*.Cu", StringComparison.OrdinalIgnoreCase) || (p.Layer.Contains("F.Cu") && p.Layer.Contains("B.Cu")))
             {
                 // Through-hole pads should show on both sides
             }
