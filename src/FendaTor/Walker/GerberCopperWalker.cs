@@ -226,7 +226,8 @@ public static class GerberCopperWalker
         }
 
         // "ADD10C,0.5" is a 0.5 circle and "ADD11R,1.2X0.8" is a 1.2 by 0.8 rectangle. A single
-        // parameter gives an equal height, and parameters after the second are ignored.
+        // parameter gives an equal height; a circle's second parameter is its hole, and that and
+        // any later parameters are ignored.
         Match standardMatch = Regex.Match(
             command,
             @"^ADD(?<code>\d+)(?<shape>[CRO]),(?<params>.+)$",
@@ -241,7 +242,7 @@ public static class GerberCopperWalker
         string[] values = standardMatch.Groups["params"].Value.Split('X');
 
         double width2 = ParseDouble(values[0]) * state.UnitScale;
-        double height2 = values.Length > 1
+        double height2 = values.Length > 1 && shape != "C"
             ? ParseDouble(values[1]) * state.UnitScale
             : width2;
 
