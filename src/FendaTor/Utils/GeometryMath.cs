@@ -34,6 +34,26 @@ public static class GeometryMath
     }
 
     /// <summary>
+    /// The axis extremes of the circle around (cx, cy) that the arc from start through mid to end
+    /// passes, for bounds that follow the arc itself.
+    /// </summary>
+    public static IEnumerable<(double X, double Y)> ArcAxisExtremes(
+        double sx, double sy, double mx, double my, double ex, double ey, double cx, double cy, double radius)
+    {
+        double a0 = Math.Atan2(sy - cy, sx - cx);
+        double toMid = NormalizeRad(Math.Atan2(my - cy, mx - cx) - a0);
+        double toEnd = NormalizeRad(Math.Atan2(ey - cy, ex - cx) - a0);
+        for (int q = 0; q < 4; q++)
+        {
+            double a = q * Math.PI / 2.0;
+            double toA = NormalizeRad(a - a0);
+            // Counterclockwise when the mid point comes before the end, as in ComputeFrom3Points.
+            if (toMid <= toEnd ? toA <= toEnd : toA >= toEnd || toA == 0)
+                yield return (cx + radius * Math.Cos(a), cy + radius * Math.Sin(a));
+        }
+    }
+
+    /// <summary>
     /// Circle through start, mid and end, with the start angle and the signed sweep that runs from
     /// start through mid to end. Start equal to end gives a full turn. Collinear points have no
     /// circle: the center is then the middle of start and end and the sweep is zero.

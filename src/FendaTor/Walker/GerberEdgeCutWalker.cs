@@ -330,9 +330,11 @@ public static class GerberEdgeCutWalker
         var mid = GeometryMath.ComputeArcMidPointFromCenter(startX, startY, endX, endY, centerX, centerY, clockwise);
         var arc = new EdgeArc(startX, startY, mid.Item1, mid.Item2, endX, endY);
         result.EdgeArcs.Add(arc);
-        // Bounds use the whole circle box, which may be larger than the arc itself.
-        result.UpdateBounds(centerX - radius, centerY - radius);
-        result.UpdateBounds(centerX + radius, centerY + radius);
+        // Bounds use the end points and each axis extreme the arc passes through.
+        result.UpdateBounds(startX, startY);
+        result.UpdateBounds(endX, endY);
+        foreach (var (px, py) in GeometryMath.ArcAxisExtremes(startX, startY, mid.Item1, mid.Item2, endX, endY, centerX, centerY, radius))
+            result.UpdateBounds(px, py);
     }
 
     private static double ParseDouble(string value) =>

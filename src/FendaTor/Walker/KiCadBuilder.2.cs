@@ -166,7 +166,10 @@ namespace FendaTor.Walker
                         // extract drill
                         var drill = Child(node, "drill");
                         if (drill != null && drill.Count >= 2)
-                            pad.Drill = Convert.ToDouble(drill[1]);
+                        {
+                            int drillIdx = drill.Count >= 3 && drill[1]?.ToString() == "oval" ? 2 : 1;
+                            pad.Drill = Convert.ToDouble(drill[drillIdx]);
+                        }
 
                         // Extract roundrect ratio
                         var roundrectRatioNode = Child(node, "roundrect_rratio");
@@ -567,10 +570,12 @@ namespace FendaTor.Walker
             // ---- Edge.Cuts arcs ----
             foreach (var arc in edgeArcs)
             {
-                // Arcs and circles add the full circle box, so bounds can be wider than the arc
-                // itself.
-                UpdateBoardBounds(ref minX, ref minY, ref maxX, ref maxY, arc.CX - arc.Radius, arc.CY - arc.Radius);
-                UpdateBoardBounds(ref minX, ref minY, ref maxX, ref maxY, arc.CX + arc.Radius, arc.CY + arc.Radius);
+                // Arcs add their end points and each axis extreme they pass through, so the box
+                // follows the arc itself.
+                UpdateBoardBounds(ref minX, ref minY, ref maxX, ref maxY, arc.SX, arc.SY);
+                UpdateBoardBounds(ref minX, ref minY, ref maxX, ref maxY, arc.EX, arc.EY);
+                foreach (var (px, py) in GeometryMath.ArcAxisExtremes(arc.SX, arc.SY, arc.MX, arc.MY, arc.EX, arc.EY, arc.CX, arc.CY, arc.Radius))
+                    UpdateBoardBounds(ref minX, ref minY, ref maxX, ref maxY, px, py);
                 anyGeometry = true;
             }
 
