@@ -49,6 +49,7 @@ namespace FendaTor.Walker
             var localEdgeArcs = new List<EdgeArc>();
             var localEdgeCurves = new List<EdgeCurve>();
             var localEdgeCircles = new List<EdgeCircle>();
+            var localCurvePoints = new List<List<(double X, double Y)>>();
 
             var localSegments = new List<Segment>();
             var localArcSegments = new List<ArcSegment>();
@@ -435,6 +436,7 @@ namespace FendaTor.Walker
                         if (BezierValidator.IsValidEdgeCurve(curve))
                         {
                             localEdgeCurves.Add(curve);
+                            localCurvePoints.Add(vertices);
                         }
                     }
                 }
@@ -548,7 +550,7 @@ namespace FendaTor.Walker
             double maxX = double.MinValue, maxY = double.MinValue;
 
             // The bounds use line endpoints, then arc start, mid and end points, then circle
-            // extents.
+            // extents, then curve extents.
             foreach (var edge in localEdgeLines)
             {
                 minX = Math.Min(minX, Math.Min(edge.X1, edge.X2));
@@ -574,6 +576,13 @@ namespace FendaTor.Walker
                 minY = Math.Min(minY, c.CY - c.Radius);
                 maxX = Math.Max(maxX, c.CX + c.Radius);
                 maxY = Math.Max(maxY, c.CY + c.Radius);
+            }
+
+            // Accept min/max from curves
+            foreach (var cp in localCurvePoints)
+            {
+                CurveExtent(cp[0].X, cp[1].X, cp[2].X, cp[3].X, ref minX, ref maxX);
+                CurveExtent(cp[0].Y, cp[1].Y, cp[2].Y, cp[3].Y, ref minY, ref maxY);
             }
 
             // 8) Zones (zone) – len vonkajšie medené vrstvy
@@ -659,6 +668,38 @@ namespace FendaTor.Walker
                 }
             }
             return null;
+        }
+
+        private static void CurveExtent(double p0, double p1, double p2, double p3, ref double min, ref double max)
+        {
+            min = Math.Min(min, Math.Min(p0, p3));
+            max = Math.Max(max, Math.Max(p0, p3));
+            double a = -p0 + 3 * p1 - 3 * p2 + p3;
+            double b = 2 * (p0 - 2 * p1 + p2);
+            double c = p1 - p0;
+            var roots = new List<double>();
+            if (a == 0)
+            {
+                if (b != 0) roots.Add(-c / b);
+            }
+            else
+            {
+                double d = b * b - 4 * a * c;
+                if (d >= 0)
+                {
+                    double s = Math.Sqrt(d);
+                    roots.Add((-b + s) / (2 * a));
+                    roots.Add((-b - s) / (2 * a));
+                }
+            }
+            foreach (var t in roots)
+            {
+                if (t <= 0 || t >= 1) continue;
+                double mt = 1 - t;
+                double v = mt * mt * mt * p0 + 3 * mt * mt * t * p1 + 3 * mt * t * t * p2 + t * t * t * p3;
+                min = Math.Min(min, v);
+                max = Math.Max(max, v);
+            }
         }
 
         /// <summary>
