@@ -19,7 +19,7 @@ namespace FendaTor.Tests;
 public class CamFormsTests
 {
     [Fact]
-    public void ContoursRejectOverlapOutOfRangeThenAreComputed() => WithBoard("board.kicad_pcb", (apex, view) =>
+    public void ContoursRejectOverlapOutOfRangeThenAreComputedToAPassCountOrTheBoardBoundary() => WithBoard("board.kicad_pcb", (apex, view) =>
     {
         using var form = new CalcContoursForm(view, apex);
         form.Show();
@@ -33,6 +33,14 @@ public class CamFormsTests
         Assert.NotNull(apex.TopContourToolpath);
         Assert.NotNull(apex.BottomContourToolpath);
         Assert.False(Find<Label>(form, "lblRecalculateWarning").Visible);
+
+        // Cut on the outside, the contours can instead run until the board boundary.
+        Find<RadioButton>(form, "rbOutside").Checked = true;
+        var boundary = Find<RadioButton>(form, "rbUntilBoardBoundary");
+        Assert.True(boundary.Visible && boundary.Enabled);
+        boundary.Checked = true;
+        Assert.Null(Press(form, "btnCalculate"));
+        Assert.Equal(FendaTor.Core.Settings.ContourRangeMode.UntilBoardBoundary, apex.ProjectSession.Contouring.RangeMode);
     });
 
     [Fact]
@@ -89,8 +97,12 @@ public class CamFormsTests
     [Fact]
     public void EdgeCutGetsAutomaticBridgesAndOneClickedGap() => WithBoard("board.kicad_pcb", (apex, view) =>
     {
+        apex.CuttingDefaults.EdgeCut.BoardThickness = 1.0;
+        apex.CuttingDefaults.EdgeCut.ExtraCutDepth = 0.2;
         using var form = new EdgeMillingForm(apex, view);
         form.Show(view.FindForm());
+        // The 1.6 mm board, not the 1.0 mm of the saved defaults, sets the depth: 1.6 + 0.2.
+        Assert.Equal(1.8, (double)Find<NumericUpDown>(form, "numCutDepth").Value, 4);
         Find<ComboBox>(form, "cmbCutTool").SelectedValue = 3;
         Find<NumericUpDown>(form, "numGapSize").Value = 1;
         Find<CheckBox>(form, "btnNorth").Checked = true;

@@ -5,6 +5,9 @@ using FendaTor.Cam.Toolpaths;
 using FendaTor.Cam.Tools;
 using FendaTor.Core;
 using FendaTor.Regions;
+using FendaTor.Utils;
+using System.Drawing;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace FendaTor.Tests;
@@ -56,9 +59,11 @@ public class GCodeTests
         DrillRegions = [new DrillRegion(0.8, Enumerable.Range(0, count).Select(i => new DrillHole(5 * i + 2.5, y, 0.8)).ToList())],
     };
 
-    private static string Build(PostProcessorProfile profile, params ManufacturingOperation[] operations)
+    private static string Build(PostProcessorProfile profile, params ManufacturingOperation[] operations) =>
+        Build(new ApexClass { ActivePostProcessorProfile = profile }, operations);
+
+    private static string Build(ApexClass apex, params ManufacturingOperation[] operations)
     {
-        var apex = new ApexClass { ActivePostProcessorProfile = profile };
         Assert.Equal(20, apex.Limits.MaxContours);
         var manufacturing = new ManufacturingClass();
         manufacturing.AvailableOperations.AddRange(operations);
@@ -126,5 +131,40 @@ public class GCodeTests
         Assert.Contains("Basic limit reached: remaining drill holes skipped", text);
         Assert.Contains("Basic restriction: bottom layer contours skipped", text);
         Assert.Contains("Basic restriction: edge cuts disabled", text);
+    }
+
+    [Theory]
+    [InlineData("generic")]
+    [InlineData("maxmake")]
+    [InlineData("custom")]
+    public void InchProgramsRetractToTheSafeHeightInInches(string kind)
+    {
+        var apex = new ApexClass { ActivePostProcessorProfile = Profile(kind), OutputUnits = ImportUnits.Inches };
+        string[] lines = Build(apex, Contours(BoardLayer.Top, 1)).Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
+
+        Assert.Contains(lines, l => l.EndsWith("G20"));
+        // Safe Z is 3 mm, which is 0.1181 in; no move may go to Z3 under G20.
+        Assert.Contains(lines, l => l.EndsWith("G0 Z0.1181"));
+        Assert.DoesNotContain(lines, l => Regex.IsMatch(l, @"Z3(\.0*)?$"));
+    }
+
+    [Fact]
+    public void HelixPinsWithNoDepthPerPassAreOneTurn()
+    {
+        var apex = new ApexClass { ActivePostProcessorProfile = Profile("generic") };
+        apex.CuttingDefaults.EdgeCut.MaxDepthPerPass = 0;
+        var pins = new ManufacturingOperation
+        {
+            OperationKey = "AlignmentPins",
+            JobType = JobType.AlignmentPins,
+            Layer = BoardLayer.Top,
+            Tool = Mill,
+            AlignmentPins = new AlignmentPinsData(BraleTia.Forms.AlignmentPinsForm.AlignmentPinMode.TwoPins, [new PointF(5, 5)], 3.0, Mill),
+        };
+
+        var build = Task.Run(() => Build(apex, pins));
+        Assert.True(build.Wait(TimeSpan.FromSeconds(20)), "the helix never reached the pin depth");
+        Assert.Equal(2, build.Result.Split('\n').Count(l => l.StartsWith("G2 ")));
+        Assert.Contains("Z-1.6", build.Result);
     }
 }

@@ -143,6 +143,25 @@ public class ImportTests
         Assert.Contains("closed board contour", ex.Message);
     }
 
+    [Fact]
+    public void KiCadArcEdgeOvalDrillViaOnPadAndOverlappingZones()
+    {
+        var apex = LoadKicad(Temp(@"(kicad_pcb (general (thickness 1.6))
+  (gr_line (start 0 0) (end 100 0) (layer ""Edge.Cuts""))
+  (gr_arc (start 100 0) (mid 50 5) (end 0 0) (layer ""Edge.Cuts""))
+  (footprint ""X"" (at 20 2) (pad ""1"" thru_hole oval (at 0 0) (size 2 3) (drill oval 1 2) (layers ""*.Cu"")))
+  (via (at 20 2.5) (size 0.8) (drill 0.4) (layers ""F.Cu"" ""B.Cu""))
+  (zone (layer ""F.Cu"") (filled_polygon (layer ""F.Cu"") (pts (xy 60 1) (xy 70 1) (xy 70 3) (xy 60 3))))
+  (zone (layer ""F.Cu"") (filled_polygon (layer ""F.Cu"") (pts (xy 65 2) (xy 75 2) (xy 75 4) (xy 65 4)))))"));
+
+        // The shallow arc bounds the board by itself, not by its 252.5 mm circle.
+        Assert.Equal((100, 5), (Math.Round(apex.BoardWidth, 3), Math.Round(apex.BoardHeight, 3)));
+        Assert.Equal(1.0, Assert.Single(apex.Model.Pads).Drill);
+        // The via on the pad is one copper area with it, and where the zones overlap is copper.
+        Assert.Single(apex.CopperRegions.Top);
+        Assert.True(IsCopper(apex.CopperSurfacesWithZones.Top, 67.5, -2.5));
+    }
+
     private static (double X, double Y, double D) Hit(string excellon)
     {
         var result = new GerberImportResult();
