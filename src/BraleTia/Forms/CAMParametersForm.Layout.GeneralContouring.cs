@@ -5,7 +5,7 @@ namespace BraleTia.Forms
 {
     public partial class CAMParametersForm : Form
     {
-        // The fields are declared once, in CAMParametersForm.7.cs (with the accessors the tab helpers use).
+        // The fields are declared once, in CAMParametersForm.Controls.cs (with the accessors the tab helpers use).
 
         /// <summary>
         /// Every field is constructed before any property is set, so the Controls.Add calls can
