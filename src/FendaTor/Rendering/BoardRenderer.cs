@@ -187,7 +187,7 @@ namespace FendaTor.Rendering
             Color pcbSubstrateColor = _pcbSubstrateColorOverride ?? palette.PcbSubstrate;
             Color pcbSubstrateEdge = _pcbSubstrateEdgeOverride ?? palette.PcbSubstrate;
             Color drillHole = palette.DrillHoles;
-            Color previewSObor = palette.ExcellonHoles;
+            Color excellonPreview = palette.ExcellonHoles;
             Color excellonText = palette.ExcellonLabels;
             Color regionOutline = palette.Contours;
             Color contours = palette.Contours;
@@ -215,7 +215,7 @@ namespace FendaTor.Rendering
                 PcbSubstrateColor = pcbSubstrateColor,
                 PcbSubstrateEdge = pcbSubstrateEdge,
                 DrillHole = drillHole,
-                ExcellonPreview = previewSObor,
+                ExcellonPreview = excellonPreview,
                 ExcellonText = excellonText,
                 RegionOutline = regionOutline,
                 Contours = contours,
@@ -283,7 +283,7 @@ RenderEdgeCutMilling(g, apex, renderState.EdgeCutSlots);
                         renderState.RegionOutline, renderState.PcbSubstrateColor);
                     if (apex.TopContourToolpath != null)
                     {
-                        multipasses(
+                        DrawContourToolpath(
                             g,
                             apex.TopContourToolpath,
                             apex.ActiveContourTool,
@@ -310,7 +310,7 @@ RenderEdgeCutMilling(g, apex, renderState.EdgeCutSlots);
                             renderState.RegionOutline, renderState.PcbSubstrateColor);
                     if (apex.BottomContourToolpath != null)
                     {
-                        multipasses(
+                        DrawContourToolpath(
                             g,
                             apex.BottomContourToolpath,
                             apex.ActiveContourTool,
@@ -741,7 +741,7 @@ RenderEdgeCutMilling(g, apex, renderState.EdgeCutSlots);
         /// line. The second pass runs only after every wide stroke is drawn, so no neighbouring
         /// contour covers a centre line.
         /// </summary>
-        private void multipasses(
+        private void DrawContourToolpath(
             Graphics g,
             Toolpath toolpath,
             Tool tool,

@@ -35,12 +35,12 @@ public static class WorldCoordinateNormalizer
     /// </summary>
     private static BoardViewModel NormalizeKiCad(BoardViewModel src)
     {
-        float np1X = src.MinX;
-        float np2X = src.MaxX;
+        float minX = src.MinX;
+        float maxX = src.MaxX;
         // Negating the Y bounds swaps them: the new minimum is -MaxY and the new maximum is -MinY.
         // For example, Y from 10 to 50 becomes -50 to -10.
-        float np1Y = (float)-src.MaxY;
-        float np2Y = (float)-src.MinY;
+        float minY = -src.MaxY;
+        float maxY = -src.MinY;
 
         var pads = src.Pads
             .Select(NormalizePad)
@@ -51,7 +51,7 @@ public static class WorldCoordinateNormalizer
         IReadOnlyList<DrillHole> mechanicalDrillHoles = src.MechanicalDrillHoles;
         IReadOnlyList<DrillHole> pthDrillHoles = src.ImportedPthDrillHoles;
 
-        var holes = src.Vias
+        var vias = src.Vias
             .Select(NormalizeVia)
             .ToList();
 
@@ -86,15 +86,15 @@ public static class WorldCoordinateNormalizer
         SilkscreenArtwork silkscreen = NormalizeSilkscreen(src.Silkscreen);
 
         return new BoardViewModel(
-            np1X,
-            np1Y,
-            np2X,
-            np2Y,
+            minX,
+            minY,
+            maxX,
+            maxY,
             src.BoardThickness,
             pads,
             mechanicalDrillHoles,
             pthDrillHoles,
-            holes,
+            vias,
             edgeLines,
             edgeArcs,
             edgeCurves,
