@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 
 namespace FendaTor.Rendering;
 
-public class HelperClass
+public class PadShapeFill
 {
     /// <summary>
     /// Fills an oval/stadium pad shape (rectangle with semicircle caps). When
@@ -71,11 +71,11 @@ public class HelperClass
     /// <param name="cy">Center Y (world coordinates).</param>
     /// <param name="width">Width of the rectangle.</param>
     /// <param name="height">Height of the rectangle.</param>
-    public static void FillRoundRectPad(Graphics g, Brush brush, float cx, float cy,
+    public static void FillRectPad(Graphics g, Brush brush, float cx, float cy,
         float width, float height)
     {
         // Centre-based inputs are converted to the top-left corner FillRectangle expects; the
-        // radius-less overload draws square corners.
+        // corners are square.
         float rectX = cx - width / 2.0f;
         float rectY = cy - height / 2.0f;
         g.FillRectangle(brush, rectX, rectY, width, height);

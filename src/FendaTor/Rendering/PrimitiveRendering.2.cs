@@ -387,7 +387,7 @@ public sealed class PrimitiveRendering
                 float drillDiameter = RenderCoordinateHelper.WorldToScreen((float)v.Drill, rs.Scale);
                 drillDiameter = Math.Max(drillDiameter, 1f);
 
-                HelperClass.FillDrillHole(g, brush, cx, cy, drillDiameter);
+                PadShapeFill.FillDrillHole(g, brush, cx, cy, drillDiameter);
             }
         }
     }
@@ -448,7 +448,7 @@ public sealed class PrimitiveRendering
                             (ow, oh) = (oh, ow);
                         }
 
-                        HelperClass.FillOvalPad(g, brush, cx, cy, ow, oh);
+                        PadShapeFill.FillOvalPad(g, brush, cx, cy, ow, oh);
                         break;
                     }
                 case PadShape.Rect:
@@ -477,7 +477,7 @@ public sealed class PrimitiveRendering
                         // The corner radius is the ratio times the shorter side. With w 20, h 10
                         // and a ratio of 0.25, it gives 2.5 px.
                         float cornerRadius = (float)p.RoundRectRatio * Math.Min(w, h);
-                        HelperClass.FillRoundRectPad(g, brush, cx, cy, w, h, cornerRadius, (float)p.RotationDeg);
+                        PadShapeFill.FillRoundRectPad(g, brush, cx, cy, w, h, cornerRadius, (float)p.RotationDeg);
                         break;
                     }
                 case PadShape.Trapezoid:
@@ -544,7 +544,7 @@ public sealed class PrimitiveRendering
                                 (ow, oh) = (oh, ow);
                             }
 
-                            HelperClass.FillOvalPad(g, brush, cx, cy, ow, oh);
+                            PadShapeFill.FillOvalPad(g, brush, cx, cy, ow, oh);
                             break;
                         }
                     case PadShape.Rect:
@@ -568,7 +568,7 @@ public sealed class PrimitiveRendering
                     case PadShape.RoundRect:
                         {
                             float cornerRadius = (float)p.RoundRectRatio * Math.Min(w, h);
-                            HelperClass.FillRoundRectPad(g, brush, cx, cy, w, h, cornerRadius, (float)p.RotationDeg);
+                            PadShapeFill.FillRoundRectPad(g, brush, cx, cy, w, h, cornerRadius, (float)p.RotationDeg);
                             break;
                         }
                     case PadShape.Trapezoid:
@@ -605,7 +605,7 @@ public sealed class PrimitiveRendering
                 // Drill diameter in screen pixels
                 float drillDiameter = RenderCoordinateHelper.WorldToScreen((float)p.Drill, rs.Scale);
 
-                HelperClass.FillDrillHole(g, brush, cx, cy, drillDiameter);
+                PadShapeFill.FillDrillHole(g, brush, cx, cy, drillDiameter);
             }
         }
     }

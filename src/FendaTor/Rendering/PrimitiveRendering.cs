@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using FendaTor.Geometry;
 using FendaTor.Regions;
 using FendaTor.ViewModel;
-using static FendaTor.Rendering.HelperClass;
+using static FendaTor.Rendering.PadShapeFill;
 using Point = System.Drawing.Point;
 using Region = System.Drawing.Region;
 namespace FendaTor.Rendering
@@ -295,7 +295,7 @@ namespace FendaTor.Rendering
                         float holeDia = RenderCoordinateHelper.WorldToScreen((float)via.Drill, rs.Scale);
                         // The hole diameter is kept at least 1 px.
                         holeDia = Math.Max(holeDia, 1f);
-                        HelperClass.FillDrillHole(g, drillBrush, xs, ys, holeDia);
+                        PadShapeFill.FillDrillHole(g, drillBrush, xs, ys, holeDia);
                     }
                 }
             }
@@ -359,7 +359,7 @@ namespace FendaTor.Rendering
                             if (Math.Abs(rot - 90.0) < 0.01 || Math.Abs(rot - 270.0) < 0.01)
                                 (w, h) = (h, w);
 
-                            HelperClass.FillOvalPad(g, brush, xs, ys, w, h);
+                            PadShapeFill.FillOvalPad(g, brush, xs, ys, w, h);
                         }
                         break;
 
@@ -398,7 +398,7 @@ namespace FendaTor.Rendering
 
                             float cornerRadius = rratio * Math.Min(sxs, sys);
 
-                            HelperClass.FillRoundRectPad(
+                            PadShapeFill.FillRoundRectPad(
                                 g,
                                 brush,
                                 xs,
@@ -491,7 +491,7 @@ namespace FendaTor.Rendering
                             {
                                 (w, h) = (h, w);
                             }
-                            HelperClass.FillOvalPad(g, brush, xs, ys, w, h);
+                            PadShapeFill.FillOvalPad(g, brush, xs, ys, w, h);
                         }
                         break;
 
@@ -538,7 +538,7 @@ namespace FendaTor.Rendering
 
                             float cornerRadius = rratio * Math.Min(sxs, sys);
 
-                            HelperClass.FillRoundRectPad(
+                            PadShapeFill.FillRoundRectPad(
                                 g,
                                 brush,
                                 xs,
@@ -588,7 +588,7 @@ namespace FendaTor.Rendering
                     // The scaled drill diameter is passed with no minimum size, unlike the via
                     // holes.
                     float r = RenderCoordinateHelper.WorldToScreen((float)pad.Drill, rs.Scale);
-                    HelperClass.FillDrillHole(g, drillBrush, xs, ys, r);
+                    PadShapeFill.FillDrillHole(g, drillBrush, xs, ys, r);
                 }
             }
         }
