@@ -77,8 +77,7 @@ public static class EdgeCutToolpathBuilder
         }
         List<EdgeGap> Tabs = new List<EdgeGap>();
 
-        var tp = new FendaTor.Cam.Toolpaths.EdgeCutToolpath(result, Tabs, toolDiameter);
-        return tp;
+        return new FendaTor.Cam.Toolpaths.EdgeCutToolpath(result, Tabs, toolDiameter);
 
 
     }

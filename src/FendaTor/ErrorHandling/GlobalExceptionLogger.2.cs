@@ -53,8 +53,7 @@ namespace FendaTor.ErrorHandling {
         /// </summary>
         private static string TryWriteExceptionLog(string source, object? exceptionObject, bool isTerminating) {
             try {
-                string root = AppCore.AppDataFolder;
-                string logFolder = Path.Combine(root, "Logs");
+                string logFolder = Path.Combine(AppCore.AppDataFolder, "Logs");
                 Directory.CreateDirectory(logFolder);
 
                 string timestamp = DateTime.Now.ToString("yyyyMMdd_HHmmss_fff");

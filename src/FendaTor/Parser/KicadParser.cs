@@ -10,8 +10,7 @@ namespace FendaTor.Parser
         public static object ParseFile(string filePath)
         {
             string content = File.ReadAllText(filePath);
-            var root = Sexpr.Parse(content);
-            return root;
+            return Sexpr.Parse(content);
         }
     }
 }

@@ -616,10 +616,8 @@ public static class CopperRegionBuilder
             double x1, double y1,
             double x2, double y2)
         {
-            const double tol = EPS;
-
-            return Math.Abs(x1 - x2) < tol &&
-                Math.Abs(y1 - y2) < tol;
+            return Math.Abs(x1 - x2) < EPS &&
+                Math.Abs(y1 - y2) < EPS;
         }
 
         private static double Distance(

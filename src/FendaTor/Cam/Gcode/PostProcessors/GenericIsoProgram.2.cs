@@ -377,8 +377,7 @@ public sealed class GenericIsoProgram
     private string Format(double v, GCodeSettings s)
     {
         // When UnitsMm is false the value is divided by 25.4; for example 5 becomes 0.1969.
-        double mm = s.UnitsMm ? v : v / 25.4;
-        string f = "0.0000";
-        return mm.ToString(f, System.Globalization.CultureInfo.InvariantCulture);
+        double outputValue = s.UnitsMm ? v : v / 25.4;
+        return outputValue.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
     }
 }

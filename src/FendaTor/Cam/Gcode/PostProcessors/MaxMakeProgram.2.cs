@@ -363,8 +363,7 @@ public sealed class MaxMakeProgram
 
     private string Format(double v, GCodeSettings s)
     {
-        double mm = s.UnitsMm ? v : v / 25.4;
-        string f = "0.0000";
-        return mm.ToString(f, System.Globalization.CultureInfo.InvariantCulture);
+        double outputValue = s.UnitsMm ? v : v / 25.4;
+        return outputValue.ToString("0.0000", System.Globalization.CultureInfo.InvariantCulture);
     }
 }

@@ -24,9 +24,7 @@ public static class PostProcessorOutputFormatter
         int lineNumberIncrement,
         PostProcessorLineEnding lineEnding)
     {
-        var lineNumberStartRangeOneCheck = lineNumberStart < 0 ? false : true;
-
-        if (!lineNumberStartRangeOneCheck)
+        if (lineNumberStart < 0)
         {
             throw new ArgumentOutOfRangeException(
                 nameof(lineNumberStart),
