@@ -7,8 +7,7 @@ namespace FendaTor.Cam.Toolpaths;
 internal static class LaserCalibrationVectorFont
 {
     /// <summary>
-    /// These factors scale glyph width by text height; GetGlyph repeats the same numbers as
-    /// literals, so a change here alone has no effect.
+    /// These factors scale glyph width by text height.
     /// </summary>
     private const double DefaultGlyphWidthFactor = 0.6;
     private const double NarrowOneWidthFactor = 0.22;
@@ -56,8 +55,7 @@ internal static class LaserCalibrationVectorFont
 
         // The gap is 15% of text height and added only between characters, never after the last
         // one, matching MeasureTextWidth.
-        const double gapFactor = 0.15;
-        double charGap = textHeight * gapFactor;
+        double charGap = textHeight * CharacterGapFactor;
         double cursorX = originX;
         var strokes = new List<LaserCalibrationStroke>();
 
@@ -94,8 +92,7 @@ internal static class LaserCalibrationVectorFont
     public static double MeasureTextWidth(string text, double textHeight)
     {
         if (string.IsNullOrEmpty(text)) return 0.0;
-        const double gapFactor = 0.15;
-        double charGap = textHeight * gapFactor;
+        double charGap = textHeight * CharacterGapFactor;
         double width = 0.0;
         for (int index = 0; index < text.Length; index++)
         {
@@ -112,48 +109,48 @@ internal static class LaserCalibrationVectorFont
     /// </summary>
     private static GlyphDefinition GetGlyph(char character) => character switch
     {
-        '0' => Glyph(0.60, Top, UpperLeft, UpperRight, LowerLeft, LowerRight, Bottom),
-        '1' => Glyph(0.22, OneUpper, OneLower),
-        '2' => Glyph(0.60, Top, UpperRight, Middle, LowerLeft, Bottom),
-        '3' => Glyph(0.60, Top, UpperRight, Middle, LowerRight, Bottom),
-        '4' => Glyph(0.60, UpperLeft, UpperRight, Middle, LowerRight),
-        '5' => Glyph(0.60, Top, UpperLeft, Middle, LowerRight, Bottom),
-        '6' => Glyph(0.60, Top, UpperLeft, Middle, LowerLeft, LowerRight, Bottom),
-        '7' => Glyph(0.60, Top, UpperRight, LowerRight),
-        '8' => Glyph(0.60, Top, UpperLeft, UpperRight, Middle, LowerLeft, LowerRight, Bottom),
-        '9' => Glyph(0.60, Top, UpperLeft, UpperRight, Middle, LowerRight, Bottom),
-        'A' => Glyph(0.60, Top, UpperLeft, UpperRight, Middle, LowerLeft, LowerRight),
-        'B' => Glyph(0.60, Top, UpperLeft, UpperRight, Middle, LowerLeft, LowerRight, Bottom),
-        'C' => Glyph(0.60, Top, UpperLeft, LowerLeft, Bottom),
-        'D' => Glyph(0.60, Top, UpperLeft, UpperRight, LowerLeft, LowerRight, Bottom),
-        'E' => Glyph(0.60, Top, UpperLeft, Middle, LowerLeft, Bottom),
-        'F' => Glyph(0.60, Top, UpperLeft, Middle, LowerLeft),
-        'G' => Glyph(0.60, Top, UpperLeft, LowerLeft, Bottom, LowerRight, RightMiddle),
-        'H' => Glyph(0.60, UpperLeft, LowerLeft, Middle, UpperRight, LowerRight),
-        'I' => Glyph(0.60, Top, CenterVertical, Bottom),
-        'J' => Glyph(0.60, UpperRight, LowerRight, Bottom, LowerLeft),
-        'K' => Glyph(0.60, UpperLeft, LowerLeft, CenterToUpperRight, CenterToLowerRight),
-        'L' => Glyph(0.60, UpperLeft, LowerLeft, Bottom),
-        'M' => Glyph(0.60, UpperLeft, LowerLeft, UpperRight, LowerRight, UpperLeftToCenter, CenterToUpperRight),
-        'N' => Glyph(0.60, UpperLeft, LowerLeft, UpperRight, LowerRight, UpperLeftToLowerRight),
-        'O' => Glyph(0.60, Top, UpperLeft, UpperRight, LowerLeft, LowerRight, Bottom),
-        'P' => Glyph(0.60, Top, UpperLeft, UpperRight, Middle, LowerLeft),
-        'Q' => Glyph(0.60, Top, UpperLeft, UpperRight, LowerLeft, LowerRight, Bottom, CenterToLowerRight),
-        'R' => Glyph(0.60, Top, UpperLeft, UpperRight, Middle, LowerLeft, CenterToLowerRight),
-        'S' => Glyph(0.60, Top, UpperLeft, Middle, LowerRight, Bottom),
-        'T' => Glyph(0.60, Top, CenterVertical),
-        'U' => Glyph(0.60, UpperLeft, LowerLeft, UpperRight, LowerRight, Bottom),
-        'V' => Glyph(0.60, UpperLeftToBottomCenter, UpperRightToBottomCenter),
-        'W' => Glyph(0.60, UpperLeft, LowerLeft, UpperRight, LowerRight, LowerLeftToCenter, CenterToLowerRight),
-        'X' => Glyph(0.60, UpperLeftToLowerRight, LowerLeftToUpperRight),
-        'Y' => Glyph(0.60, UpperLeftToCenter, UpperRightToCenter, CenterLower),
-        'Z' => Glyph(0.60, Top, LowerLeftToUpperRight, Bottom),
-        '-' => Glyph(0.60, Middle),
-        '_' => Glyph(0.60, Bottom),
+        '0' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, LowerLeft, LowerRight, Bottom),
+        '1' => Glyph(NarrowOneWidthFactor, OneUpper, OneLower),
+        '2' => Glyph(DefaultGlyphWidthFactor, Top, UpperRight, Middle, LowerLeft, Bottom),
+        '3' => Glyph(DefaultGlyphWidthFactor, Top, UpperRight, Middle, LowerRight, Bottom),
+        '4' => Glyph(DefaultGlyphWidthFactor, UpperLeft, UpperRight, Middle, LowerRight),
+        '5' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, Middle, LowerRight, Bottom),
+        '6' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, Middle, LowerLeft, LowerRight, Bottom),
+        '7' => Glyph(DefaultGlyphWidthFactor, Top, UpperRight, LowerRight),
+        '8' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, Middle, LowerLeft, LowerRight, Bottom),
+        '9' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, Middle, LowerRight, Bottom),
+        'A' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, Middle, LowerLeft, LowerRight),
+        'B' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, Middle, LowerLeft, LowerRight, Bottom),
+        'C' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, LowerLeft, Bottom),
+        'D' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, LowerLeft, LowerRight, Bottom),
+        'E' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, Middle, LowerLeft, Bottom),
+        'F' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, Middle, LowerLeft),
+        'G' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, LowerLeft, Bottom, LowerRight, RightMiddle),
+        'H' => Glyph(DefaultGlyphWidthFactor, UpperLeft, LowerLeft, Middle, UpperRight, LowerRight),
+        'I' => Glyph(DefaultGlyphWidthFactor, Top, CenterVertical, Bottom),
+        'J' => Glyph(DefaultGlyphWidthFactor, UpperRight, LowerRight, Bottom, LowerLeft),
+        'K' => Glyph(DefaultGlyphWidthFactor, UpperLeft, LowerLeft, CenterToUpperRight, CenterToLowerRight),
+        'L' => Glyph(DefaultGlyphWidthFactor, UpperLeft, LowerLeft, Bottom),
+        'M' => Glyph(DefaultGlyphWidthFactor, UpperLeft, LowerLeft, UpperRight, LowerRight, UpperLeftToCenter, CenterToUpperRight),
+        'N' => Glyph(DefaultGlyphWidthFactor, UpperLeft, LowerLeft, UpperRight, LowerRight, UpperLeftToLowerRight),
+        'O' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, LowerLeft, LowerRight, Bottom),
+        'P' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, Middle, LowerLeft),
+        'Q' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, LowerLeft, LowerRight, Bottom, CenterToLowerRight),
+        'R' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, UpperRight, Middle, LowerLeft, CenterToLowerRight),
+        'S' => Glyph(DefaultGlyphWidthFactor, Top, UpperLeft, Middle, LowerRight, Bottom),
+        'T' => Glyph(DefaultGlyphWidthFactor, Top, CenterVertical),
+        'U' => Glyph(DefaultGlyphWidthFactor, UpperLeft, LowerLeft, UpperRight, LowerRight, Bottom),
+        'V' => Glyph(DefaultGlyphWidthFactor, UpperLeftToBottomCenter, UpperRightToBottomCenter),
+        'W' => Glyph(DefaultGlyphWidthFactor, UpperLeft, LowerLeft, UpperRight, LowerRight, LowerLeftToCenter, CenterToLowerRight),
+        'X' => Glyph(DefaultGlyphWidthFactor, UpperLeftToLowerRight, LowerLeftToUpperRight),
+        'Y' => Glyph(DefaultGlyphWidthFactor, UpperLeftToCenter, UpperRightToCenter, CenterLower),
+        'Z' => Glyph(DefaultGlyphWidthFactor, Top, LowerLeftToUpperRight, Bottom),
+        '-' => Glyph(DefaultGlyphWidthFactor, Middle),
+        '_' => Glyph(DefaultGlyphWidthFactor, Bottom),
         '.' => Glyph(0.22, Dot),
-        ' ' => Glyph(0.60),
-        '|' => Glyph(0.12, Divider),
-        _ => Glyph(0.60, UpperLeftToLowerRight, LowerLeftToUpperRight)
+        ' ' => Glyph(DefaultGlyphWidthFactor),
+        '|' => Glyph(DividerWidthFactor, Divider),
+        _ => Glyph(DefaultGlyphWidthFactor, UpperLeftToLowerRight, LowerLeftToUpperRight)
     };
 
     private static GlyphDefinition Glyph(double widthFactor, params VectorSegment[] segments) => new(widthFactor, segments);
