@@ -521,13 +521,13 @@ namespace BraleTia.Forms
 
         private void SaveStrategyToSession()
         {
-            var layer = _apex.ProjectSession.SolderMask;
+            var strategy = _apex.ProjectSession.SolderMask;
             // Both is the fallback when neither Top nor Bottom is checked.
-            layer.Layer = rbTopLayer.Checked ? BoardLayer.Top
+            strategy.Layer = rbTopLayer.Checked ? BoardLayer.Top
                 : rbBottomLayer.Checked ? BoardLayer.Bottom
                 : BoardLayer.Both;
-            layer.RemovePads = cbPads.Checked;
-            layer.RemoveVias = cbVias.Checked;
+            strategy.RemovePads = cbPads.Checked;
+            strategy.RemoveVias = cbVias.Checked;
         }
 
         private void UpdateModeControls()
