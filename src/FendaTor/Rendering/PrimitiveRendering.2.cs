@@ -154,7 +154,7 @@ public sealed class PrimitiveRendering
             if (stroke == Color.Empty)
                 continue;
 
-            float w = RenderCoordinateHelper.WorldToScreen((float)s.Width, rs.Scale);
+            float w = RenderCoordinateHelper.WorldToScreen(s.Width, rs.Scale);
             // The width is clamped to at least 1 px so very thin traces still show when zoomed
             // out.
             w = Math.Max(w, 1f);
@@ -216,7 +216,7 @@ public sealed class PrimitiveRendering
 
             Color visibleColor = ApplyLayerAlpha(stroke, arc.Layer, mode);
 
-            float width = (float)arc.Width * rs.Scale;
+            float width = arc.Width * rs.Scale;
             width = Math.Max(width, 1f);
 
             using Pen pen = new Pen(visibleColor, width)
