@@ -149,7 +149,7 @@ public class GCodeTests
     }
 
     [Fact]
-    public void HelixPinsWithNoDepthPerPassAreOneTurn()
+    public async Task HelixPinsWithNoDepthPerPassAreOneTurn()
     {
         var apex = new ApexClass { ActivePostProcessorProfile = Profile("generic") };
         apex.CuttingDefaults.EdgeCut.MaxDepthPerPass = 0;
@@ -163,8 +163,9 @@ public class GCodeTests
         };
 
         var build = Task.Run(() => Build(apex, pins));
-        Assert.True(build.Wait(TimeSpan.FromSeconds(20)), "the helix never reached the pin depth");
-        Assert.Equal(2, build.Result.Split('\n').Count(l => l.StartsWith("G2 ")));
-        Assert.Contains("Z-1.6", build.Result);
+        Assert.Same(build, await Task.WhenAny(build, Task.Delay(TimeSpan.FromSeconds(20))));
+        string text = await build;
+        Assert.Equal(2, text.Split('\n').Count(l => l.StartsWith("G2 ")));
+        Assert.Contains("Z-1.6", text);
     }
 }
