@@ -34,21 +34,20 @@ public static class GeometryMath
     }
 
     /// <summary>
-    /// The axis extremes of the circle around (cx, cy) that the arc from start through mid to end
-    /// passes, for bounds that follow the arc itself.
+    /// The axis extremes of the circle around (cx, cy) that the arc with the given start angle and
+    /// signed sweep (as ComputeFrom3Points gives them) passes, for bounds that follow the arc itself.
     /// </summary>
     public static IEnumerable<(double X, double Y)> ArcAxisExtremes(
-        double sx, double sy, double mx, double my, double ex, double ey, double cx, double cy, double radius)
+        double cx, double cy, double radius, double startAngleDeg, double sweepAngleDeg)
     {
-        double a0 = Math.Atan2(sy - cy, sx - cx);
-        double toMid = NormalizeRad(Math.Atan2(my - cy, mx - cx) - a0);
-        double toEnd = NormalizeRad(Math.Atan2(ey - cy, ex - cx) - a0);
+        double start = startAngleDeg * Math.PI / 180.0;
+        double sweep = sweepAngleDeg * Math.PI / 180.0;
         for (int q = 0; q < 4; q++)
         {
             double a = q * Math.PI / 2.0;
-            double toA = NormalizeRad(a - a0);
-            // Counterclockwise when the mid point comes before the end, as in ComputeFrom3Points.
-            if (toMid <= toEnd ? toA <= toEnd : toA >= toEnd || toA == 0)
+            // How far the extreme lies from the start, going the arc's way round.
+            double along = NormalizeRad(sweep >= 0 ? a - start : start - a);
+            if (along <= Math.Abs(sweep))
                 yield return (cx + radius * Math.Cos(a), cy + radius * Math.Sin(a));
         }
     }

@@ -333,7 +333,7 @@ public static class GerberEdgeCutWalker
         // Bounds use the end points and each axis extreme the arc passes through.
         result.UpdateBounds(startX, startY);
         result.UpdateBounds(endX, endY);
-        foreach (var (px, py) in GeometryMath.ArcAxisExtremes(startX, startY, mid.Item1, mid.Item2, endX, endY, centerX, centerY, radius))
+        foreach (var (px, py) in GeometryMath.ArcAxisExtremes(arc.CX, arc.CY, arc.Radius, arc.StartAngleDeg, arc.SweepAngleDeg))
             result.UpdateBounds(px, py);
     }
 

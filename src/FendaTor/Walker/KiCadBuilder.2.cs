@@ -574,7 +574,7 @@ namespace FendaTor.Walker
                 // follows the arc itself.
                 UpdateBoardBounds(ref minX, ref minY, ref maxX, ref maxY, arc.SX, arc.SY);
                 UpdateBoardBounds(ref minX, ref minY, ref maxX, ref maxY, arc.EX, arc.EY);
-                foreach (var (px, py) in GeometryMath.ArcAxisExtremes(arc.SX, arc.SY, arc.MX, arc.MY, arc.EX, arc.EY, arc.CX, arc.CY, arc.Radius))
+                foreach (var (px, py) in GeometryMath.ArcAxisExtremes(arc.CX, arc.CY, arc.Radius, arc.StartAngleDeg, arc.SweepAngleDeg))
                     UpdateBoardBounds(ref minX, ref minY, ref maxX, ref maxY, px, py);
                 anyGeometry = true;
             }
