@@ -77,6 +77,14 @@ public sealed class ProgramBuilder
         return result;
     }
 
+    /// <summary>
+    /// The project-wide safe Z in the program's units: inches when the header selects G20.
+    /// </summary>
+    internal static double SafeZInOutputUnits(ApexClass apex) =>
+        apex.OutputUnits == ImportUnits.Millimeters
+            ? apex.CuttingDefaults.General.SafeZ
+            : apex.CuttingDefaults.General.SafeZ / 25.4;
+
     private static GCodeBuildResult BuildWithSelectedPostProcessor(
         ApexClass apex,
         IReadOnlyList<ProgramOperationContext> operations,

@@ -43,10 +43,7 @@ namespace FendaTor.Cam.Gcode.PostProcessors
 
             // {ToolChangeZ} is written as given, so it is converted to inches when the header
             // selects G20.
-            var toolChangeZ = apex.OutputUnits == Utils.ImportUnits.Millimeters
-                ? apex.CuttingDefaults.General.SafeZ
-                : apex.CuttingDefaults.General.SafeZ / 25.4;
-            var renderer = new PostProcessorTemplateRenderer(profile, apex, result, toolChangeZ);
+            var renderer = new PostProcessorTemplateRenderer(profile, apex, result, ProgramBuilder.SafeZInOutputUnits(apex));
 
             // Laser control blocks are validated once, up front, and only when a laser job is
             // present. A pure milling program can therefore use a profile whose laser blocks are

@@ -316,10 +316,7 @@ public sealed class GenericIsoProgram
         r.AddLine("M5");
         // The footer uses the project-wide safe Z, written with up to four decimals and converted
         // to inches when the header selects G20.
-        var footerSafeZ = apex.OutputUnits == Utils.ImportUnits.Millimeters
-            ? apex.CuttingDefaults.General.SafeZ
-            : apex.CuttingDefaults.General.SafeZ / 25.4;
-        r.AddLine("G0 Z" + footerSafeZ.ToString("0.####", System.Globalization.CultureInfo.InvariantCulture));
+        r.AddLine("G0 Z" + ProgramBuilder.SafeZInOutputUnits(apex).ToString("0.####", System.Globalization.CultureInfo.InvariantCulture));
         r.AddLine("M30");
     }
 

@@ -300,10 +300,7 @@ public sealed class MaxMakeProgram
     {
         r.AddLine("");
         r.AddLine("M5");
-        var safeZ = apex.OutputUnits == Utils.ImportUnits.Millimeters
-            ? apex.CuttingDefaults.General.SafeZ
-            : apex.CuttingDefaults.General.SafeZ / 25.4;
-        r.AddLine("G0 Z" + safeZ.ToString("0.####", System.Globalization.CultureInfo.InvariantCulture));
+        r.AddLine("G0 Z" + ProgramBuilder.SafeZInOutputUnits(apex).ToString("0.####", System.Globalization.CultureInfo.InvariantCulture));
         r.AddLine("M30");
     }
 
