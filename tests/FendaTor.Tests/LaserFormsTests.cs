@@ -94,8 +94,16 @@ public class LaserFormsTests
     }
 
     [Fact]
-    public void SilkscreenScreenLockedUnderBasic()
+    public void SilkscreenScreenLockedUnderBasicAndCenterlineStrokesStillReorder()
     {
+        // Behind the lock: the two stroke ends round into one 0.001 mm grid cell but lie 0.0014 mm apart.
+        var first = new SilkscreenStroke();
+        first.Points.AddRange(new[] { (0.0, 0.0), (0.99951, -0.00049) });
+        var second = new SilkscreenStroke();
+        second.Points.AddRange(new[] { (1.00049, 0.00049), (2.0, 0.0) });
+        Assert.Equal(new[] { 2, 2 }, SilkscreenStrokeOptimizer.Optimize(new[] { first, second }).Select(s => s.Points.Count));
+
+
         TestSupport.UseTemporaryAppData();
         TestSupport.RunSta(() =>
         {

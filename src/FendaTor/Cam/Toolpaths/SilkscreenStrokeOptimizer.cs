@@ -346,8 +346,9 @@ public static class SilkscreenStrokeOptimizer
         int createdIndex = state.nodes.Count;
         state.nodes.Add(new Node(point));
         // Only the first point of a cell is stored; a second distinct point in the same cell
-        // throws on the duplicate key.
-        state.nodeByKey.Add(baseKey, createdIndex);
+        // keeps its own node, which the grid does not find again.
+        if (!state.nodeByKey.ContainsKey(baseKey))
+            state.nodeByKey.Add(baseKey, createdIndex);
         return createdIndex;
     }
 
