@@ -103,7 +103,6 @@ public class LaserFormsTests
         second.Points.AddRange(new[] { (1.00049, 0.00049), (2.0, 0.0) });
         Assert.Equal(new[] { 2, 2 }, SilkscreenStrokeOptimizer.Optimize(new[] { first, second }).Select(s => s.Points.Count));
 
-
         TestSupport.UseTemporaryAppData();
         TestSupport.RunSta(() =>
         {
